@@ -1,8 +1,8 @@
+using System;
+using System.Text;
+using System.Runtime.InteropServices;
 namespace BGAPI
 {
-	using System;
-	using System.Text;
-	using System.Runtime.InteropServices;
 
 	public partial class Camera {
 		// open

@@ -23,12 +23,12 @@ namespace BGAPI
         public int getStatistic(ref BGAPI_FeatureState pstate, ref BGAPIX_CameraStatistic statistic)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // Every struct passed by ref needs its cbSize set to its marshalled size before the
             // call, not just pstate. This lets the library see which struct layout the caller was
             // built against.
-            statistic.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(statistic);
+            statistic.cbSize = Marshal.SizeOf(statistic);
 
             // The native library fills pstate and the statistic struct in place through the ref
             // parameters. The int result is the library's status code.
@@ -60,11 +60,11 @@ namespace BGAPI
         public int getSequencer(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeBOOL pstart)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The same sizing rule applies to the value struct as to pstate. A struct that reaches
             // the library with a stale or zero cbSize does not identify its layout.
-            pstart.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstart);
+            pstart.cbSize = Marshal.SizeOf(pstart);
 
             // On return, pstart holds the sequencer's started flag, and pstate holds the feature's
             // state.
@@ -93,11 +93,11 @@ namespace BGAPI
         public int getSequencerRunMode(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT prunmodelist)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The list struct is sized before the call so that the library can fill the available
             // run modes and the current one into it.
-            prunmodelist.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(prunmodelist);
+            prunmodelist.cbSize = Marshal.SizeOf(prunmodelist);
 
             // pstate and the run mode list are both written by the native call.
             return BGAPI_Camera_getSequencerRunMode(internalIntPtr, ref pstate, ref prunmodelist);
@@ -123,11 +123,11 @@ namespace BGAPI
         public int getSequencerAddParameter(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeINT pnumofparamsets)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The range struct receives the number of parameter sets, so it must be sized before
             // the call.
-            pnumofparamsets.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pnumofparamsets);
+            pnumofparamsets.cbSize = Marshal.SizeOf(pnumofparamsets);
 
             return BGAPI_Camera_getSequencerAddParameter(internalIntPtr, ref pstate, ref pnumofparamsets);
         }
@@ -151,7 +151,7 @@ namespace BGAPI
         public int getSequencerReset(ref BGAPI_FeatureState pstate)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // Only the feature state is returned here; there is no value struct to size.
             return BGAPI_Camera_getSequencerReset(internalIntPtr, ref pstate);
@@ -185,15 +185,15 @@ namespace BGAPI
         public int getSequencerCounter(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeINT ploopcounter, ref BGAPIX_TypeRangeINT prepeatcounter, ref BGAPIX_TypeRangeINT ptriggercounter)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // Each of the three counter ranges is a separate ref struct, and each needs its own
             // cbSize.
-            ploopcounter.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(ploopcounter);
+            ploopcounter.cbSize = Marshal.SizeOf(ploopcounter);
 
-            prepeatcounter.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(prepeatcounter);
+            prepeatcounter.cbSize = Marshal.SizeOf(prepeatcounter);
 
-            ptriggercounter.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(ptriggercounter);
+            ptriggercounter.cbSize = Marshal.SizeOf(ptriggercounter);
 
             // All four structs are filled by one native call, so they describe the same moment.
             return BGAPI_Camera_getSequencerCounter(internalIntPtr, ref pstate, ref ploopcounter, ref prepeatcounter, ref ptriggercounter);
@@ -220,10 +220,10 @@ namespace BGAPI
         public int getSequencerExposure(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeINT tExposure)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The exposure range struct must be sized before the library writes into it.
-            tExposure.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tExposure);
+            tExposure.cbSize = Marshal.SizeOf(tExposure);
 
             return BGAPI_Camera_getSequencerExposure(internalIntPtr, ref pstate, ref tExposure);
         }
@@ -249,10 +249,10 @@ namespace BGAPI
         public int getSequencerGain(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeFLOAT tGain)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The gain range struct receives the value and its limits from the camera.
-            tGain.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tGain);
+            tGain.cbSize = Marshal.SizeOf(tGain);
 
             return BGAPI_Camera_getSequencerGain(internalIntPtr, ref pstate, ref tGain);
         }
@@ -281,10 +281,10 @@ namespace BGAPI
         public int getSequencerPWMDutyCycle(BGAPI_PWM pwm, ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeFLOAT tDutyCycle)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The duty cycle range struct must be sized, and pwm picks which output is queried.
-            tDutyCycle.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tDutyCycle);
+            tDutyCycle.cbSize = Marshal.SizeOf(tDutyCycle);
 
             return BGAPI_Camera_getSequencerPWMDutyCycle(internalIntPtr, pwm, ref pstate, ref tDutyCycle);
         }
@@ -298,10 +298,10 @@ namespace BGAPI
         public int getReadoutTime(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeINT tReadoutTime)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The readout time arrives in a single-value struct, which still needs its cbSize.
-            tReadoutTime.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tReadoutTime);
+            tReadoutTime.cbSize = Marshal.SizeOf(tReadoutTime);
 
             return BGAPI_Camera_getReadoutTime(internalIntPtr, ref pstate, ref tReadoutTime);
         }
@@ -318,13 +318,13 @@ namespace BGAPI
         public int getLines(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tAvailable, ref BGAPIX_TypeINT tCurrent)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // Both the available list and the current line struct need sizes, because the library
             // fills each one separately.
-            tAvailable.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tAvailable);
+            tAvailable.cbSize = Marshal.SizeOf(tAvailable);
 
-            tCurrent.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tCurrent);
+            tCurrent.cbSize = Marshal.SizeOf(tCurrent);
 
             // The same native call returns the available lines and the current line.
             return BGAPI_Camera_getLines(internalIntPtr, ref pstate, ref tAvailable, ref tCurrent);
@@ -340,10 +340,10 @@ namespace BGAPI
         public int getAvailableLines(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tAvailable)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // This is the variant that asks only for the available list.
-            tAvailable.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tAvailable);
+            tAvailable.cbSize = Marshal.SizeOf(tAvailable);
 
             return BGAPI_Camera_getAvailableLines(internalIntPtr, ref pstate, ref tAvailable);
         }
@@ -362,13 +362,13 @@ namespace BGAPI
         public int getLineState(BGAPI_Line line, ref BGAPI_FeatureState pstate, ref BGAPI_Polarity polarity, ref BGAPIX_TypeListINT tMode, ref BGAPIX_TypeListINT tOutputSource)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The polarity is a plain enum passed by ref and carries no cbSize. Only the two list
             // structs need sizing.
-            tMode.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tMode);
+            tMode.cbSize = Marshal.SizeOf(tMode);
 
-            tOutputSource.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tOutputSource);
+            tOutputSource.cbSize = Marshal.SizeOf(tOutputSource);
 
             // One call returns the polarity, the mode list and the output source list for the
             // given line.
@@ -400,10 +400,10 @@ namespace BGAPI
         public int getLineMode(BGAPI_Line line, ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tMode)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The mode list must be sized before the call.
-            tMode.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tMode);
+            tMode.cbSize = Marshal.SizeOf(tMode);
 
             return BGAPI_Camera_getLineMode(internalIntPtr, line, ref pstate, ref tMode);
         }
@@ -431,10 +431,10 @@ namespace BGAPI
         public int getLineOutputSource(BGAPI_Line line, ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tOutputSource)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The output source list must be sized before the call.
-            tOutputSource.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tOutputSource);
+            tOutputSource.cbSize = Marshal.SizeOf(tOutputSource);
 
             return BGAPI_Camera_getLineOutputSource(internalIntPtr, line, ref pstate, ref tOutputSource);
         }
@@ -464,12 +464,12 @@ namespace BGAPI
         public int getLineDebouncer(BGAPI_Line line, ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeINT tLowTime, ref BGAPIX_TypeRangeINT tHighTime)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The low time and high time ranges are separate structs, and each must be sized.
-            tLowTime.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tLowTime);
+            tLowTime.cbSize = Marshal.SizeOf(tLowTime);
 
-            tHighTime.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tHighTime);
+            tHighTime.cbSize = Marshal.SizeOf(tHighTime);
 
             // Both debouncer times for the line are read in one call.
             return BGAPI_Camera_getLineDebouncer(internalIntPtr, line, ref pstate, ref tLowTime, ref tHighTime);
@@ -509,7 +509,7 @@ namespace BGAPI
         public int getSingleOutput(BGAPI_UserOutput useroutput, ref BGAPI_FeatureState pstate, ref BGAPI_Polarity polarity)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The polarity enum is written back through ref. Only pstate needs sizing.
             return BGAPI_Camera_getSingleOutput(internalIntPtr, useroutput, ref pstate, ref polarity);
@@ -539,13 +539,13 @@ namespace BGAPI
         public int getParallelOutput(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tAvailable, ref BGAPIX_TypeINT tCurrent)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The available list and the current bit mask both need cbSize before the call.
-            tAvailable.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tAvailable);
+            tAvailable.cbSize = Marshal.SizeOf(tAvailable);
 
             // tCurrent holds a bit mask, one bit per user output.
-            tCurrent.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tCurrent);
+            tCurrent.cbSize = Marshal.SizeOf(tCurrent);
 
             // The current mask comes back together with the list of outputs that exist.
             return BGAPI_Camera_getParallelOutput(internalIntPtr, ref pstate, ref tAvailable, ref tCurrent);
@@ -573,10 +573,10 @@ namespace BGAPI
         public int getInputLineMask(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeINT tInputMask)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // Each set bit in the returned mask marks one input line.
-            tInputMask.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tInputMask);
+            tInputMask.cbSize = Marshal.SizeOf(tInputMask);
 
             // The input mask is read in a single call.
             return BGAPI_Camera_getInputLineMask(internalIntPtr, ref pstate, ref tInputMask);
@@ -592,10 +592,10 @@ namespace BGAPI
         public int getOutputLineMask(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeINT tOutputMask)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // Each set bit in the returned mask marks one output line.
-            tOutputMask.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tOutputMask);
+            tOutputMask.cbSize = Marshal.SizeOf(tOutputMask);
 
             // The output mask is read in a single call.
             return BGAPI_Camera_getOutputLineMask(internalIntPtr, ref pstate, ref tOutputMask);
@@ -611,10 +611,10 @@ namespace BGAPI
         public int getMessage(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tAvailable)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The list of available messages must be sized before the call.
-            tAvailable.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tAvailable);
+            tAvailable.cbSize = Marshal.SizeOf(tAvailable);
 
             return BGAPI_Camera_getMessage(internalIntPtr, ref pstate, ref tAvailable);
         }
@@ -641,10 +641,10 @@ namespace BGAPI
         public int getMessageState(BGAPI_MessageId messageid, ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tMessageState)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The state list for the chosen message must be sized.
-            tMessageState.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tMessageState);
+            tMessageState.cbSize = Marshal.SizeOf(tMessageState);
 
             // messageid selects which message's state is returned.
             return BGAPI_Camera_getMessageState(internalIntPtr, messageid, ref pstate, ref tMessageState);
@@ -658,7 +658,7 @@ namespace BGAPI
         public int getDefectPixelCorrection(ref BGAPI_FeatureState pstate)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // Only the feature state reports whether defect pixel correction is on.
             return BGAPI_Camera_getDefectPixelCorrection(internalIntPtr, ref pstate);
@@ -702,27 +702,27 @@ namespace BGAPI
                                    ref BGAPIX_TypeLargeArrayBOOL tEnabled)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // Every one of the eight ref structs needs its own cbSize before the native call.
-            tCurrentIndex.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tCurrentIndex);
+            tCurrentIndex.cbSize = Marshal.SizeOf(tCurrentIndex);
 
             // The X positions array is filled by the library, so its size has to be set first.
-            tX.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tX);
+            tX.cbSize = Marshal.SizeOf(tX);
 
-            tXMin.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tXMin);
+            tXMin.cbSize = Marshal.SizeOf(tXMin);
 
-            tXMax.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tXMax);
+            tXMax.cbSize = Marshal.SizeOf(tXMax);
 
             // The Y positions array is paired with X by index.
-            tY.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tY);
+            tY.cbSize = Marshal.SizeOf(tY);
 
-            tYMin.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tYMin);
+            tYMin.cbSize = Marshal.SizeOf(tYMin);
 
-            tYMax.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tYMax);
+            tYMax.cbSize = Marshal.SizeOf(tYMax);
 
             // tEnabled is sized even though only its internal twin reaches the library.
-            tEnabled.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tEnabled);
+            tEnabled.cbSize = Marshal.SizeOf(tEnabled);
 
             // The native call does not receive tEnabled itself. It fills this integer-based
             // internal twin instead, and the flags are converted to managed bool afterwards.
@@ -730,7 +730,7 @@ namespace BGAPI
             BGAPIX_TypeLargeArrayBOOLINTERNAL tEnabledInternal = new BGAPIX_TypeLargeArrayBOOLINTERNAL();
             // The internal struct must carry its own marshalled size, just like every other struct
             // handed to the library.
-            tEnabledInternal.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tEnabledInternal);
+            tEnabledInternal.cbSize = Marshal.SizeOf(tEnabledInternal);
 
             // The return code is kept and returned unchanged after the conversion. The flag copy
             // runs even when the call reports failure, so on failure tEnabled holds whatever the
@@ -740,7 +740,7 @@ namespace BGAPI
                                       ref tY, ref tYMin, ref tYMax,
                                       ref tEnabledInternal);
 
-            tEnabled.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tEnabled);
+            tEnabled.cbSize = Marshal.SizeOf(tEnabled);
 
             // The identifier and the entry count are copied from the internal struct so that
             // tEnabled describes the same list that the native call returned.
@@ -792,10 +792,10 @@ namespace BGAPI
         public int getUserSet(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeArrayINT tUserSet)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The user set array struct must be sized before the call.
-            tUserSet.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tUserSet);
+            tUserSet.cbSize = Marshal.SizeOf(tUserSet);
 
             // The available user sets are returned in an array struct.
             return BGAPI_Camera_getUserSet(internalIntPtr, ref pstate, ref tUserSet);
@@ -834,10 +834,10 @@ namespace BGAPI
         public int getUserSetDefault(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tDefaultUserSet)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The default user set list must be sized before the call.
-            tDefaultUserSet.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tDefaultUserSet);
+            tDefaultUserSet.cbSize = Marshal.SizeOf(tDefaultUserSet);
 
             // The list carries the default user set and the possible choices.
             return BGAPI_Camera_getUserSetDefault(internalIntPtr, ref pstate, ref tDefaultUserSet);
@@ -864,10 +864,10 @@ namespace BGAPI
         public int getGamma(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeFLOAT tGamma)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The gamma range struct must be sized before the call.
-            tGamma.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tGamma);
+            tGamma.cbSize = Marshal.SizeOf(tGamma);
 
             // The gamma value and its limits are returned together.
             return BGAPI_Camera_getGamma(internalIntPtr, ref pstate, ref tGamma);
@@ -894,10 +894,10 @@ namespace BGAPI
         public int getLookUpTable(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tLUT)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The list of look up tables must be sized before the call.
-            tLUT.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tLUT);
+            tLUT.cbSize = Marshal.SizeOf(tLUT);
 
             // The list names the look up tables that are available.
             return BGAPI_Camera_getLookUpTable(internalIntPtr, ref pstate, ref tLUT);
@@ -912,7 +912,7 @@ namespace BGAPI
         public int getLookUpTableState(BGAPI_LookUpTable lut, ref BGAPI_FeatureState pstate)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The enabled state of the table is carried in pstate.
             return BGAPI_Camera_getLookUpTableState(internalIntPtr, lut, ref pstate);
@@ -949,16 +949,16 @@ namespace BGAPI
                                         ref BGAPIX_TypeLargeArrayINT tLUTValues, ref BGAPIX_TypeINT tLUTMin, ref BGAPIX_TypeINT tLUTMax)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // Each of the four structs needs its own cbSize before the call.
-            tCurrentIndex.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tCurrentIndex);
+            tCurrentIndex.cbSize = Marshal.SizeOf(tCurrentIndex);
 
-            tLUTValues.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tLUTValues);
+            tLUTValues.cbSize = Marshal.SizeOf(tLUTValues);
 
-            tLUTMin.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tLUTMin);
+            tLUTMin.cbSize = Marshal.SizeOf(tLUTMin);
 
-            tLUTMax.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tLUTMax);
+            tLUTMax.cbSize = Marshal.SizeOf(tLUTMax);
 
             // The values array, the current index and the limits are all filled by one call.
             return BGAPI_Camera_getLookUpTableValues(internalIntPtr, lut, ref pstate,
@@ -989,10 +989,10 @@ namespace BGAPI
         public int getTemperatureSensors(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeArrayINT tTemperatureSensors)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The array of temperature sensors must be sized before the call.
-            tTemperatureSensors.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tTemperatureSensors);
+            tTemperatureSensors.cbSize = Marshal.SizeOf(tTemperatureSensors);
 
             // The array holds the sensors that exist on the camera.
             return BGAPI_Camera_getTemperatureSensors(internalIntPtr, ref pstate, ref tTemperatureSensors);
@@ -1010,10 +1010,10 @@ namespace BGAPI
                                   ref BGAPIX_TypeRangeFLOAT tCurrentTemperature)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The current temperature range struct must be sized before the call.
-            tCurrentTemperature.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tCurrentTemperature);
+            tCurrentTemperature.cbSize = Marshal.SizeOf(tCurrentTemperature);
 
             // temperaturesensor selects which sensor is read.
             return BGAPI_Camera_getTemperature(internalIntPtr, temperaturesensor, ref pstate, ref tCurrentTemperature);
@@ -1031,10 +1031,10 @@ namespace BGAPI
                                           ref BGAPIX_TypeRangeFLOAT tCriticalTemperature)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The critical temperature range struct must be sized before the call.
-            tCriticalTemperature.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tCriticalTemperature);
+            tCriticalTemperature.cbSize = Marshal.SizeOf(tCriticalTemperature);
 
             // The critical temperature is read for one sensor.
             return BGAPI_Camera_getTemperatureCritical(internalIntPtr, temperaturesensor, ref pstate, ref tCriticalTemperature);
@@ -1062,10 +1062,10 @@ namespace BGAPI
         public int getPWM(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeArrayINT tPWM)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The PWM array must be sized before the call.
-            tPWM.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tPWM);
+            tPWM.cbSize = Marshal.SizeOf(tPWM);
 
             // The array lists the PWM outputs that exist.
             return BGAPI_Camera_getPWM(internalIntPtr, ref pstate, ref tPWM);
@@ -1080,7 +1080,7 @@ namespace BGAPI
         public int getPWMEnable(BGAPI_PWM pwm, ref BGAPI_FeatureState pstate)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The enabled state of the PWM is carried in pstate.
             return BGAPI_Camera_getPWMEnable(internalIntPtr, pwm, ref pstate);
@@ -1109,10 +1109,10 @@ namespace BGAPI
         public int getPWMFrequency(BGAPI_PWM pwm, ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeFLOAT tFrequency)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The frequency range struct must be sized before the call.
-            tFrequency.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tFrequency);
+            tFrequency.cbSize = Marshal.SizeOf(tFrequency);
 
             // The frequency and its limits are returned for the given PWM.
             return BGAPI_Camera_getPWMFrequency(internalIntPtr, pwm, ref pstate, ref tFrequency);
@@ -1141,10 +1141,10 @@ namespace BGAPI
         public int getPWMDutyCycle(BGAPI_PWM pwm, ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeFLOAT tDutyCycle)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The duty cycle range struct must be sized before the call.
-            tDutyCycle.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tDutyCycle);
+            tDutyCycle.cbSize = Marshal.SizeOf(tDutyCycle);
 
             // The duty cycle is read for the given PWM.
             return BGAPI_Camera_getPWMDutyCycle(internalIntPtr, pwm, ref pstate, ref tDutyCycle);
@@ -1174,10 +1174,10 @@ namespace BGAPI
                                             ref BGAPIX_TypeRangeFLOAT tOverPowerThreshold)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The over power threshold range struct must be sized before the call.
-            tOverPowerThreshold.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tOverPowerThreshold);
+            tOverPowerThreshold.cbSize = Marshal.SizeOf(tOverPowerThreshold);
 
             // The over power threshold is read for the given PWM.
             return BGAPI_Camera_getPWMOverPowerThreshold(internalIntPtr, pwm, ref pstate,
@@ -1207,10 +1207,10 @@ namespace BGAPI
         public int getDistanceAmplitudeThreshold(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeINT threshold)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The threshold range struct must be sized before the call.
-            threshold.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(threshold);
+            threshold.cbSize = Marshal.SizeOf(threshold);
 
             // The amplitude threshold and its limits are returned together.
             return BGAPI_Camera_getDistanceAmplitudeThreshold(internalIntPtr, ref pstate, ref threshold);
@@ -1238,10 +1238,10 @@ namespace BGAPI
         public int getToFDistanceAmplitudeThreshold(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeINT threshold)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The ToF threshold range struct must be sized before the call.
-            threshold.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(threshold);
+            threshold.cbSize = Marshal.SizeOf(threshold);
 
             // This reads through the separate ToF entry point of the native library.
             return BGAPI_Camera_getToFDistanceAmplitudeThreshold(internalIntPtr, ref pstate, ref threshold);
@@ -1268,10 +1268,10 @@ namespace BGAPI
         public int getToFModulationFrequency(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tFrequency)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The frequency list must be sized before the call.
-            tFrequency.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tFrequency);
+            tFrequency.cbSize = Marshal.SizeOf(tFrequency);
 
             // The list holds the selectable modulation frequencies.
             return BGAPI_Camera_getToFModulationFrequency(internalIntPtr, ref pstate, ref tFrequency);
@@ -1298,10 +1298,10 @@ namespace BGAPI
         public int getLinePotential(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT list)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The list of line potentials must be sized before the call.
-            list.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(list);
+            list.cbSize = Marshal.SizeOf(list);
 
             // The list holds the available line potentials.
             return BGAPI_Camera_getLinePotential(internalIntPtr, ref pstate, ref list);
@@ -1328,10 +1328,10 @@ namespace BGAPI
         public int getDataLength(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeRangeINT tDataLength)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The data length range struct must be sized before the call.
-            tDataLength.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tDataLength);
+            tDataLength.cbSize = Marshal.SizeOf(tDataLength);
 
             // The data length and its limits are returned together.
             return BGAPI_Camera_getDataLength(internalIntPtr, ref pstate, ref tDataLength);
@@ -1350,12 +1350,12 @@ namespace BGAPI
                                       ref BGAPIX_TypeRangeINT tWidth, ref BGAPIX_TypeRangeINT tHeight)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // Width and height are separate range structs, and each needs its own cbSize.
-            tWidth.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tWidth);
+            tWidth.cbSize = Marshal.SizeOf(tWidth);
 
-            tHeight.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tHeight);
+            tHeight.cbSize = Marshal.SizeOf(tHeight);
 
             // Width and height are read in one call.
             return BGAPI_Camera_getImageResolution(internalIntPtr, ref pstate, ref tWidth, ref tHeight);
@@ -1384,10 +1384,10 @@ namespace BGAPI
         public int getMulticast(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeArrayBYTE tMulticastIP)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The byte array struct must be sized before the call.
-            tMulticastIP.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tMulticastIP);
+            tMulticastIP.cbSize = Marshal.SizeOf(tMulticastIP);
 
             // The multicast address comes back as bytes inside the struct.
             return BGAPI_Camera_getMulticast(internalIntPtr, ref pstate, ref tMulticastIP);
@@ -1415,10 +1415,10 @@ namespace BGAPI
         public int getMulticastMessage(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeArrayBYTE tMulticastMessageIP)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The byte array struct must be sized before the call.
-            tMulticastMessageIP.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tMulticastMessageIP);
+            tMulticastMessageIP.cbSize = Marshal.SizeOf(tMulticastMessageIP);
 
             // The message multicast address is returned in the struct.
             return BGAPI_Camera_getMulticastMessage(internalIntPtr, ref pstate, ref tMulticastMessageIP);
@@ -1433,10 +1433,10 @@ namespace BGAPI
         public int getConfigMode(ref BGAPI_FeatureState pstate, ref BGAPIX_TypeBOOL tEnable)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The boolean struct must be sized before the call.
-            tEnable.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tEnable);
+            tEnable.cbSize = Marshal.SizeOf(tEnable);
 
             // tEnable holds whether configuration mode is on.
             return BGAPI_Camera_getConfigMode(internalIntPtr, ref pstate, ref tEnable);
@@ -1464,10 +1464,10 @@ namespace BGAPI
         public int getLineActivation(BGAPI_Line line, ref BGAPI_FeatureState pstate, ref BGAPIX_TypeListINT tActivation)
         {
             // Fill internal status structure with size to keep it version independent
-            pstate.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(pstate);
+            pstate.cbSize = Marshal.SizeOf(pstate);
 
             // The activation list must be sized before the call.
-            tActivation.cbSize = System.Runtime.InteropServices.Marshal.SizeOf(tActivation);
+            tActivation.cbSize = Marshal.SizeOf(tActivation);
 
             // line selects which line's activation list is returned.
             return BGAPI_Camera_getLineActivation(internalIntPtr, line, ref pstate, ref tActivation);

@@ -1,7 +1,7 @@
+using System;
+using System.Runtime.InteropServices;
 namespace BGAPI
 {
-	using System;
-	using System.Runtime.InteropServices;
 
 public partial class Camera
 {

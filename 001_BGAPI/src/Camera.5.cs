@@ -1,11 +1,10 @@
-namespace BGAPI
-{
-
 using System;
 using System.Runtime.InteropServices;
 using System.Security;
+namespace BGAPI
+{
 
-using BGAPI.CS;
+
 
 /// <summary>
 /// A Class which represents a single camera.
@@ -21,7 +20,7 @@ public partial class Camera
     /// delegate type to internal <see cref="Camera.BGAPI_NOTIFY_CALLBACK"/> function
     /// </summary>
     /// <remarks></remarks>
-    private delegate int BGAPI_NOTIFY_CALLBACKINTERNAL(System.IntPtr NOTIFY_CALLBACKOwner, System.IntPtr image);
+    private delegate int BGAPI_NOTIFY_CALLBACKINTERNAL(IntPtr NOTIFY_CALLBACKOwner, IntPtr image);
     /// <summary>
     /// The delegate instance is kept in a field so that it stays reachable while the native library
     /// holds the function pointer made from it; a delegate created inline at the call could be
@@ -32,17 +31,17 @@ public partial class Camera
     /// Maps the native image handle, as a 64-bit key, to the managed Image wrapper that was handed
     /// to setImage, so a callback can return the caller's own object instead of building a new one.
     /// </summary>
-    private System.Collections.Generic.SortedList<long, BGAPI.Image> mImageList;
+    private global::System.Collections.Generic.SortedList<long, BGAPI.Image> mImageList;
     /// <summary>
     /// internal <see cref="Camera.BGAPI_NOTIFY_CALLBACK"/> function
     /// </summary>
     /// <remarks></remarks>
-    private static int internalNOTIFY_CALLBACK(System.IntPtr camera_object, System.IntPtr image)
+    private static int internalNOTIFY_CALLBACK(IntPtr camera_object, IntPtr image)
     {
         // The native side passes back the pointer it was given at registration, which is a
         // GCHandle to this Camera; casting it back recovers the managed instance because static
         // callbacks carry no "this".
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)camera_object;
+        GCHandle handle = (GCHandle)camera_object;
         Camera obj = (Camera)handle.Target;
 
         // This allocation is overwritten by TryGetValue in every case, so it only gives the out
@@ -76,10 +75,10 @@ public partial class Camera
         // GCHandle.Alloc with no type gives a Normal handle that keeps the Camera alive for as
         // long as the handle exists; nothing shown ever frees it, so each registration adds one
         // more handle.
-        System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(camera_object);
+        GCHandle handle = GCHandle.Alloc(camera_object);
         // The handle becomes the owner pointer that the native library hands back on every
         // notification.
-        int retCode = BGAPI_Camera_registerNotifyCallback(internalIntPtr, (System.IntPtr)handle, internalNOTIFY_CALLBACK);
+        int retCode = BGAPI_Camera_registerNotifyCallback(internalIntPtr, (IntPtr)handle, internalNOTIFY_CALLBACK);
         return retCode;
     }
 
@@ -87,7 +86,7 @@ public partial class Camera
     /// delegate type to internal <see cref="Camera.BGAPI_MESSAGE_CALLBACK"/> function
     /// </summary>
     /// <remarks></remarks>
-    private delegate int BGAPI_MESSAGE_CALLBACKINTERNAL(System.IntPtr MESSAGE_CALLBACKOwner, ref BGAPI_Message message);
+    private delegate int BGAPI_MESSAGE_CALLBACKINTERNAL(IntPtr MESSAGE_CALLBACKOwner, ref BGAPI_Message message);
     /// <summary>
     /// Held in a field for the same reason as the notify delegate: the native function pointer is
     /// only valid while this delegate is alive.
@@ -98,11 +97,11 @@ public partial class Camera
     /// internal <see cref="Camera.BGAPI_MESSAGE_CALLBACK"/> function
     /// </summary>
     /// <remarks></remarks>
-    private static int internalMESSAGE_CALLBACK(System.IntPtr camera_object, ref BGAPI_Message message)
+    private static int internalMESSAGE_CALLBACK(IntPtr camera_object, ref BGAPI_Message message)
     {
         // Same recovery of the Camera instance from the GCHandle owner pointer as in the notify
         // path.
-        System.Runtime.InteropServices.GCHandle handle = (System.Runtime.InteropServices.GCHandle)camera_object;
+        GCHandle handle = (GCHandle)camera_object;
         Camera obj = (Camera)handle.Target;
 
         // The message struct is passed by ref, so changes made by the user callback go back to the
@@ -118,8 +117,8 @@ public partial class Camera
     {
         // Allocates a fresh Normal handle on each call, keeping this Camera reachable from the
         // native registration.
-        System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.Alloc(camera_object);
-        int retCode = BGAPI_Camera_registerMessageCallback(internalIntPtr, (System.IntPtr)handle, internalMESSAGE_CALLBACK);
+        GCHandle handle = GCHandle.Alloc(camera_object);
+        int retCode = BGAPI_Camera_registerMessageCallback(internalIntPtr, (IntPtr)handle, internalMESSAGE_CALLBACK);
         return retCode;
     }
 
@@ -134,7 +133,7 @@ public partial class Camera
         minternalNOTIFY_CALLBACK = new BGAPI_NOTIFY_CALLBACKINTERNAL(internalNOTIFY_CALLBACK);
         // Sorted by handle value; entries are added in setImage and removed when delivered by a
         // callback.
-        mImageList = new System.Collections.Generic.SortedList<long, BGAPI.Image>();
+        mImageList = new global::System.Collections.Generic.SortedList<long, BGAPI.Image>();
         minternalMESSAGE_CALLBACK = new BGAPI_MESSAGE_CALLBACKINTERNAL(internalMESSAGE_CALLBACK);
     }
     #region BGAPI_API
@@ -752,7 +751,7 @@ public partial class Camera
     /// </summary>
     public int createTraceObject( ref TraceObject obj)
     {
-        System.IntPtr retValue = new System.IntPtr();
+        IntPtr retValue = new IntPtr();
         TraceObject wrapper = null;
         int returnCode = 0;
 
@@ -802,7 +801,7 @@ public partial class Camera
     /// </summary>
     public int getImage( ref Image imageObject, int timeout)
     {
-        System.IntPtr retValue = new System.IntPtr();
+        IntPtr retValue = new IntPtr();
         int returnCode = 0;
 
         try 
@@ -836,10 +835,10 @@ public partial class Camera
     /// <remarks>
     /// This function is made for the internal wrapper to set the created camera object which is accessible from the wrapper. This will be hidden in later releases.
     /// </remarks>
-    public int setInternal(System.IntPtr system)
+    public int setInternal(IntPtr system)
     {
         // The new IntPtr is overwritten right away; only the given handle is kept.
-        internalIntPtr = new System.IntPtr();
+        internalIntPtr = new IntPtr();
         internalIntPtr = (system);
         // Always returns 1; no check is made on the handle.
         return 1;
@@ -851,7 +850,7 @@ public partial class Camera
     /// <remarks>
     /// This function is made for the internal wrapper to get the internal camera object handle. This will be hidden in later releases.
     /// </remarks>
-    public System.IntPtr getInternal()
+    public IntPtr getInternal()
     {
         return internalIntPtr;
     }

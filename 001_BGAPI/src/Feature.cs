@@ -1,12 +1,11 @@
-namespace BGAPI
-{
-
 using System;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Text;
+namespace BGAPI
+{
 
-using BGAPI.CS;
+
 
 
 /// <summary>
@@ -118,7 +117,7 @@ public class Feature
 
         // Description is used as the starting text and len as the capacity; if Description is
         // longer than len, StringBuilder throws.
-        StringBuilder sDescription = new System.Text.StringBuilder(Description, len);
+        StringBuilder sDescription = new StringBuilder(Description, len);
         // Capacity is passed as the buffer size, so the native side writes at most len characters.
         int ret = BGAPI_Feature_getDescription(
            internalIntPtr,
@@ -173,7 +172,7 @@ public class Feature
     {
         // The next handle starts as zero and stays zero at the end of a level, giving a Feature
         // whose isValid is false.
-        System.IntPtr retValue = new System.IntPtr();
+        IntPtr retValue = new IntPtr();
         Feature wrapper = null;
         int returnCode = 0;
 
@@ -217,7 +216,7 @@ public class Feature
     {
         // A feature with no sub level gives the zero handle, so the returned Feature fails
         // isValid.
-        System.IntPtr retValue = new System.IntPtr();
+        IntPtr retValue = new IntPtr();
         Feature wrapper = null;
         int returnCode = 0;
 
@@ -258,7 +257,7 @@ public class Feature
     public int getValue( ref Value cur)
     {
         // A zero handle here means the call threw or gave no value.
-        System.IntPtr retValue = new System.IntPtr();
+        IntPtr retValue = new IntPtr();
         Value wrapper = null;
         int returnCode = 0;
 
@@ -344,10 +343,10 @@ public class Feature
     /// <remarks>
     /// This function is made for the internal wrapper to set the created camera object which is accessible from the wrapper. This will be hidden in later releases.
     /// </remarks>
-    public int setInternal(System.IntPtr system)
+    public int setInternal(IntPtr system)
     {
         // The fresh IntPtr is replaced right away by the given handle.
-        internalIntPtr = new System.IntPtr();
+        internalIntPtr = new IntPtr();
         internalIntPtr = (system);
         // Always returns 1; any handle, zero included, is accepted.
         return 1;
@@ -359,7 +358,7 @@ public class Feature
     /// <remarks>
     /// This function is made for the internal wrapper to get the internal camera object handle. This will be hidden in later releases.
     /// </remarks>
-    public System.IntPtr getInternal()
+    public IntPtr getInternal()
     {
         // Returns the raw native handle; this object keeps no other state.
         return internalIntPtr;
@@ -374,7 +373,7 @@ public class Feature
     /// <summary>
     /// Starts as zero, so a new Feature is invalid until setInternal gives it a handle.
     /// </summary>
-    private System.IntPtr internalIntPtr = new System.IntPtr();
+    private IntPtr internalIntPtr = new IntPtr();
 
     #endregion
 }

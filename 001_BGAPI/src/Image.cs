@@ -1,12 +1,11 @@
-namespace BGAPI
-{
-
 using System;
 using System.Runtime.InteropServices;
 using System.Security;
 using System.Text;
+namespace BGAPI
+{
 
-using BGAPI.CS;
+
 
 
 /// <summary>
@@ -178,7 +177,7 @@ public class Image
     public int getFeature(BGAPI_FeatureId Id, ref Feature cur)
     {
         // retValue stays zero when the call throws, so the wrapper then holds the zero handle.
-        System.IntPtr retValue = new System.IntPtr();
+        IntPtr retValue = new IntPtr();
         Feature wrapper = null;
         int returnCode = 0;
 
@@ -276,7 +275,7 @@ public class Image
     {
         // Capacity is set equal to the name length, so the length passed to the native side is the
         // character count of filename; a null filename throws here before any native call.
-        StringBuilder sfilename = new System.Text.StringBuilder(filename, filename.Length);
+        StringBuilder sfilename = new StringBuilder(filename, filename.Length);
         // Capacity, not Length, is passed as the buffer length.
         return BGAPI_Image_setFromFile(internalIntPtr,
                                        sfilename, sfilename.Capacity);
@@ -564,7 +563,7 @@ public class Image
     {
         // Same pattern as Camera.createTraceObject: zero handle on exception, new or reused
         // wrapper.
-        System.IntPtr retValue = new System.IntPtr();
+        IntPtr retValue = new IntPtr();
         TraceObject wrapper = null;
         int returnCode = 0;
 
@@ -601,10 +600,10 @@ public class Image
     /// <remarks>
     /// This function is made for the internal wrapper to set the created camera object which is accessible from the wrapper. This will be hidden in later releases.
     /// </remarks>
-    public int setInternal(System.IntPtr system)
+    public int setInternal(IntPtr system)
     {
         // The temporary IntPtr is replaced by the given handle at once.
-        internalIntPtr = new System.IntPtr();
+        internalIntPtr = new IntPtr();
         internalIntPtr = (system);
         // Always 1; no handle check.
         return 1;
@@ -616,7 +615,7 @@ public class Image
     /// <remarks>
     /// This function is made for the internal wrapper to get the internal camera object handle. This will be hidden in later releases.
     /// </remarks>
-    public System.IntPtr getInternal()
+    public IntPtr getInternal()
     {
         return internalIntPtr;
     }
@@ -631,7 +630,7 @@ public class Image
     /// Starts as the zero handle, so a new Image is invalid until setInternal or getImage gives it
     /// one.
     /// </summary>
-    private System.IntPtr internalIntPtr = new System.IntPtr();
+    private IntPtr internalIntPtr = new IntPtr();
     #endregion
 }
 }

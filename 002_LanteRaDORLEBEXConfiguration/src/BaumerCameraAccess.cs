@@ -504,7 +504,7 @@ namespace LanteRa.DORLEBEXConfiguration
         {
             int iRetVal;
             BGAPI.Feature feature = new BGAPI.Feature();
-            iRetVal = m_bgapiSystem.getFeature(BGAPI.BGAPI_FeatureId.BGAPI_FeatureIdGevDeviceForceIp, ref feature);
+            iRetVal = m_bgapiSystem.getFeature(BGAPI.BGAPI_FeatureId.BGAPI_FEATUREID_SYSTEM_GIGEFORCEIP, ref feature);
             if (1 > iRetVal)
             {
                 cameraDescription_ = null;

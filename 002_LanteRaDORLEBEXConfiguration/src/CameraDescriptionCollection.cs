@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Net;
-using LanteRa.bonetwrap;
 
 
 namespace LanteRa.DORLEBEXConfiguration

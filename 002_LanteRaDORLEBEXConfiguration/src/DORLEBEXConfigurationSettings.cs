@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
-using LanteRa.bonetwrap;
 namespace LanteRa.DORLEBEXConfiguration
 {
     
