@@ -97,10 +97,10 @@ namespace LanteRa.DORLEBEXConfiguration
             arrRecommended_ = new byte[arrAddress_.Length]; 
             Array.Copy(arrAddress_, arrRecommended_, arrRecommended_.Length);
             bool Result = false;
-            //Check for free IP
+            //Check for free IP; the base address, where the search wraps around to, is never proposed
             do
             {
-                if (IsAddressUnique(currentCamera_, arrRecommended_, arrMask_))
+                if (IPTools.IPCompare(arrRecommended_, arrBase) != 0 && IsAddressUnique(currentCamera_, arrRecommended_, arrMask_))
                 {
                     Result = true;
                     break;
