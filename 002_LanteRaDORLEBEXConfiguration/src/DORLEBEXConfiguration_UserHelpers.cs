@@ -193,7 +193,9 @@ namespace LanteRa.DORLEBEXConfiguration
                 // EditCamera relies on a row index being the collection index. On failure the old
                 // rows remain.
                 if (m_Driver.GetCameraDescriptions(out m_colDescriptions)) {
-                    ResetControls();
+                    // Only the rows are cleared: a status text set before the list is read again
+                    // (a failed apply, a search's timeout or abort) stays visible.
+                    lvwConnectedCameras.Items.Clear();
 
                     for (int i = 0; i < m_colDescriptions.Count; i++) {
                         ListViewItem item = CreateListViewItem(m_colDescriptions[i]);
