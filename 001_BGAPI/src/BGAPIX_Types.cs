@@ -3,6 +3,9 @@ using System.Runtime.InteropServices;
 
 namespace BGAPI
 {
+	// The structs, enums and callbacks that the wrapper hands to bgapi.dll, with the members the
+	// wrapper and the program use. Structs are sequential with cbSize first.
+
 	[StructLayout(LayoutKind.Sequential)]
 	public struct BGAPIX_CameraImageFormat
 	{
@@ -204,4 +207,17 @@ namespace BGAPI
 		BGAPIX_DeviceTypeXGigEVision = 2,
 	}
 
+	/// <summary>
+	/// Action callback of a system; the delegate instance must stay referenced for as long as native
+	/// code can call it.
+	/// </summary>
+	public delegate int BGAPI_ACTION_CALLBACK(
+		object callBackOwner,
+		ref BGAPI_Action action);
+
+	/// <summary>
+	/// Bus reset callback of a system.
+	/// </summary>
+	public delegate int BGAPI_BUSRESET_CALLBACK(
+		object callBackOwner);
 }
