@@ -145,7 +145,7 @@ namespace LanteRa.DORLEBEXConfiguration
             this.lvwConnectedCameras.UseCompatibleStateImageBehavior = false;
             this.lvwConnectedCameras.View = System.Windows.Forms.View.Details;
             this.lvwConnectedCameras.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lvwConnectedCameras_MouseDoubleClick);
-            this.lvwConnectedCameras.MouseClick += new System.Windows.Forms.MouseEventHandler(this.lvwConnectedCameras_MouseClick);
+            this.lvwConnectedCameras.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwConnectedCameras_MouseClick);
             this.lvwConnectedCameras.SelectedIndexChanged += new System.EventHandler(this.lvwConnectedCameras_SelectedIndexChanged);
             // 
             // clmSerial
@@ -786,7 +786,8 @@ namespace LanteRa.DORLEBEXConfiguration
             if (!m_ignoreNotification) {
                 m_ignoreNotification = true;
 
-                // Opening depends on MouseClick having run for the same right-click. A menu opened
+                // Opening depends on the list's MouseDown having run for the same right-click (the
+                // menu opens before a MouseClick would arrive). A menu opened
                 // any other way, such as by the keyboard menu key, is cancelled.
                 if (!m_isRightClickedAboveItem || !m_isCorrectInitialized) {
                     e.Cancel = true;
