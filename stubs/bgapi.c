@@ -160,11 +160,17 @@ static int save(System *sys)
             fclose(in);
         return FAIL_INVALID_PARAM;
     }
-    int index = 0;
     while (in && fgets(line, sizeof line, in)) {
-        char kind[16];
-        if (sscanf(line, "%15s", kind) == 1 && strcmp(kind, "camera") == 0 && index < sys->count) {
-            Camera *c = &sys->cameras[index++];
+        /* A camera line is rewritten from the camera with its serial; a line that load() skipped
+         * or a camera added to the file meanwhile is kept as it is. */
+        char kind[16], serial[32];
+        Camera *c = NULL;
+        if (sscanf(line, "%15s %*s %31s", kind, serial) == 2 && strcmp(kind, "camera") == 0) {
+            for (int i = 0; i < sys->count && !c; ++i)
+                if (strcmp(sys->cameras[i].serial, serial) == 0)
+                    c = &sys->cameras[i];
+        }
+        if (c) {
             fprintf(out, "camera %s %s %02X:%02X:%02X:%02X:%02X:%02X %u.%u.%u.%u %u.%u.%u.%u %d %u.%u.%u.%u %u.%u.%u.%u %d %s\n",
                     c->model, c->serial, c->mac[0], c->mac[1], c->mac[2], c->mac[3], c->mac[4], c->mac[5],
                     c->ip[0], c->ip[1], c->ip[2], c->ip[3], c->mask[0], c->mask[1], c->mask[2], c->mask[3],
