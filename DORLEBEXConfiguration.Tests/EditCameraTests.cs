@@ -41,16 +41,22 @@ namespace DORLEBEXConfiguration.Tests
             using (DorleBexCameraConfigurationDialog dialog = new DorleBexCameraConfigurationDialog())
             {
                 dialog.CameraDescription = proxy;
-                Modal.Run(() => result = dialog.ShowDialog(), form =>
-                {
-                    edit(dialog);
-                    Modal.Field<Button>(dialog, "btnOK").PerformClick();
-                });
+                Modal.Run(() => result = dialog.ShowDialog(), Answer(edit));
             }
             Assert.Equal(DialogResult.OK, result);
 
             proxy.UpdateSourceObject();
             return m_driver.ApplyCameraConfiguration(m_cameras[index], index);
+        }
+
+        /// <summary>Lets edit change the dialog once it is shown, then presses OK.</summary>
+        private static Action<Form> Answer(Action<DorleBexCameraConfigurationDialog> edit)
+        {
+            return form =>
+            {
+                edit((DorleBexCameraConfigurationDialog)form);
+                Modal.Field<Button>(form, "btnOK").PerformClick();
+            };
         }
 
         private CameraDescription Reread(string serial)
@@ -103,17 +109,30 @@ namespace DORLEBEXConfiguration.Tests
         }
 
         [Fact]
-        public void AddressOutsideTheAdapterSubnetIsRefused()
+        public void AddressOutsideTheAdapterSubnetIsRefusedInTheStatusBar()
         {
-            bool isOk = Edit(2, dialog =>
+            // Through the main window's Edit command, which reads the list again after the apply.
+            using (var window = new LanteRa.DORLEBEXConfiguration.DORLEBEXConfiguration())
             {
-                Modal.Field<CheckBox>(dialog, "chkPersistentIP").Checked = true;
-                Modal.Field<IPAddressUserControl>(dialog, "ctrlIPAddress").Address = IPAddress.Parse("10.0.0.5");
-                Modal.Field<IPAddressUserControl>(dialog, "ctrlSubnetMask").Address = IPAddress.Parse("255.0.0.0");
-            });
+                const System.Reflection.BindingFlags member = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                Type type = window.GetType();
+                type.GetField("m_Driver", member).SetValue(window, m_driver);
+                type.GetMethod("UpdateListView", member).Invoke(window, null);
+                ListView list = Modal.Field<ListView>(window, "lvwConnectedCameras");
+                // The list keeps a selection only once its window exists.
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                list.Items[2].Selected = true;
 
-            Assert.False(isOk);
-            Assert.Equal("Assigned IP address of 10.0.0.5 and subnet mask of 255.0.0.0 is not compatible with the configuration of the host.", m_driver.ErrorMessage);
+                Modal.Run(() => type.GetMethod("mniEdit_Click", member).Invoke(window, new object[] { null, EventArgs.Empty }), Answer(dialog =>
+                {
+                    Modal.Field<CheckBox>(dialog, "chkPersistentIP").Checked = true;
+                    Modal.Field<IPAddressUserControl>(dialog, "ctrlIPAddress").Address = IPAddress.Parse("10.0.0.5");
+                    Modal.Field<IPAddressUserControl>(dialog, "ctrlSubnetMask").Address = IPAddress.Parse("255.0.0.0");
+                }));
+
+                Assert.Equal("Assigned IP address of 10.0.0.5 and subnet mask of 255.0.0.0 is not compatible with the configuration of the host.", Modal.Field<ToolStripStatusLabel>(window, "slblStatus").Text);
+                Assert.Equal(3, list.Items.Count);
+            }
             Assert.False(Reread("0003").IsOpen);
         }
 

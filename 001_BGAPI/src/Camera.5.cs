@@ -28,6 +28,10 @@ public partial class Camera
     /// </summary>
     private BGAPI_NOTIFY_CALLBACKINTERNAL minternalNOTIFY_CALLBACK;
     /// <summary>
+    /// Owner pointer of the notify registration in force; not allocated while none is.
+    /// </summary>
+    private GCHandle mNotifyHandle;
+    /// <summary>
     /// Maps the native image handle, as a 64-bit key, to the managed Image wrapper that was handed
     /// to setImage, so a callback can return the caller's own object instead of building a new one.
     /// </summary>
@@ -73,12 +77,15 @@ public partial class Camera
     private int internalregisterNotifyCallback(object camera_object, BGAPI_NOTIFY_CALLBACKINTERNAL internalNOTIFY_CALLBACK)
     {
         // GCHandle.Alloc with no type gives a Normal handle that keeps the Camera alive for as
-        // long as the handle exists; nothing shown ever frees it, so each registration adds one
-        // more handle.
-        GCHandle handle = GCHandle.Alloc(camera_object);
+        // long as the handle exists. One handle serves every registration and is freed once the
+        // callback is cleared.
+        if (!mNotifyHandle.IsAllocated)
+            mNotifyHandle = GCHandle.Alloc(camera_object);
         // The handle becomes the owner pointer that the native library hands back on every
         // notification.
-        int retCode = BGAPI_Camera_registerNotifyCallback(internalIntPtr, (IntPtr)handle, internalNOTIFY_CALLBACK);
+        int retCode = BGAPI_Camera_registerNotifyCallback(internalIntPtr, (IntPtr)mNotifyHandle, internalNOTIFY_CALLBACK);
+        if (null == internalNOTIFY_CALLBACK && 1 <= retCode)
+            mNotifyHandle.Free();
         return retCode;
     }
 
@@ -92,6 +99,10 @@ public partial class Camera
     /// only valid while this delegate is alive.
     /// </summary>
     private BGAPI_MESSAGE_CALLBACKINTERNAL minternalMESSAGE_CALLBACK;
+    /// <summary>
+    /// Owner pointer of the message registration in force; not allocated while none is.
+    /// </summary>
+    private GCHandle mMessageHandle;
 
     /// <summary>
     /// internal <see cref="Camera.BGAPI_MESSAGE_CALLBACK"/> function
@@ -115,10 +126,13 @@ public partial class Camera
     /// <remarks></remarks>
     private int internalregisterMessageCallback(object camera_object, BGAPI_MESSAGE_CALLBACKINTERNAL internalMESSAGE_CALLBACK)
     {
-        // Allocates a fresh Normal handle on each call, keeping this Camera reachable from the
-        // native registration.
-        GCHandle handle = GCHandle.Alloc(camera_object);
-        int retCode = BGAPI_Camera_registerMessageCallback(internalIntPtr, (IntPtr)handle, internalMESSAGE_CALLBACK);
+        // One Normal handle keeps this Camera reachable from the native registration, as in the
+        // notify path, and is freed once the callback is cleared.
+        if (!mMessageHandle.IsAllocated)
+            mMessageHandle = GCHandle.Alloc(camera_object);
+        int retCode = BGAPI_Camera_registerMessageCallback(internalIntPtr, (IntPtr)mMessageHandle, internalMESSAGE_CALLBACK);
+        if (null == internalMESSAGE_CALLBACK && 1 <= retCode)
+            mMessageHandle.Free();
         return retCode;
     }
 
@@ -818,9 +832,9 @@ public partial class Camera
             returnCode = -2;
         }
 
-        // The caller's Image is repointed only on a return of 1 and only for a handle that is not
-        // in the setImage list.
-        if (returnCode == 1 && !mImageList.ContainsKey(retValue.ToInt64()))
+        // On a return of 1 the caller's Image is repointed at the handle, and a handle from the
+        // setImage list is taken out of it, as a callback does.
+        if (returnCode == 1)
         {
             imageObject.setInternal(retValue);
             mImageList.Remove(retValue.ToInt64());
@@ -893,8 +907,8 @@ public partial class Camera
         }
         else
         {
-            // A null delegate marshals as a null function pointer; a GCHandle is still allocated
-            // for this call.
+            // A null delegate marshals as a null function pointer, and the GCHandle of the earlier
+            // registration is freed.
             retValue = internalregisterNotifyCallback(this, null);
         }
 

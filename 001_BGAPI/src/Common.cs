@@ -517,16 +517,20 @@ namespace BGAPI
         BGAPI_PNP_CALLBACKINTERNAL minternalPNP_CALLBACK = new BGAPI_PNP_CALLBACKINTERNAL(internalPNP_CALLBACK);
         private BGAPI_PNP_CALLBACK mPNP_CALLBACK;
         private global::System.Object mPNP_CALLBACKOwner;
+        private global::System.Runtime.InteropServices.GCHandle mPNP_CALLBACKHandle;
         /// <summary>
-        /// Allocates a new normal GCHandle on every call and never frees it, so each registration
-        /// keeps this System object alive for the life of the process.
+        /// One normal GCHandle serves every registration and keeps this System object alive until
+        /// the callback is cleared, when it is freed.
         /// </summary>
         private int internalregisterPnPCallback(global::System.Object system_object, BGAPI_PNP_CALLBACKINTERNAL internalPNP_CALLBACK)
         {
             // A normal (not pinned) handle is enough: native code only passes the IntPtr back, and
             // GCHandle's IntPtr form stays valid even if the object moves.
-            global::System.Runtime.InteropServices.GCHandle g = global::System.Runtime.InteropServices.GCHandle.Alloc((global::System.Object)system_object);
-            int res = BGAPI_System_registerPnPCallback(internalIntPtr, (global::System.IntPtr)g, internalPNP_CALLBACK);
+            if (!mPNP_CALLBACKHandle.IsAllocated)
+                mPNP_CALLBACKHandle = global::System.Runtime.InteropServices.GCHandle.Alloc((global::System.Object)system_object);
+            int res = BGAPI_System_registerPnPCallback(internalIntPtr, (global::System.IntPtr)mPNP_CALLBACKHandle, internalPNP_CALLBACK);
+            if (null == internalPNP_CALLBACK && 1 <= res)
+                mPNP_CALLBACKHandle.Free();
             return res;
         }
         /// <summary>
@@ -565,13 +569,18 @@ namespace BGAPI
         BGAPI_ACTION_CALLBACKINTERNAL minternalACTION_CALLBACK = new BGAPI_ACTION_CALLBACKINTERNAL(internalACTION_CALLBACK);
         private BGAPI_ACTION_CALLBACK mACTION_CALLBACK;
         private global::System.Object mACTION_CALLBACKOwner;
+        private global::System.Runtime.InteropServices.GCHandle mACTION_CALLBACKHandle;
         /// <summary>
-        /// Each call allocates another GCHandle that is never released.
+        /// One GCHandle serves every registration and is freed once the callback is cleared, as in
+        /// the PnP path.
         /// </summary>
         private int internalregisterActionCallback(global::System.Object system_object, BGAPI_ACTION_CALLBACKINTERNAL internalACTION_CALLBACK)
         {
-            global::System.Runtime.InteropServices.GCHandle g = global::System.Runtime.InteropServices.GCHandle.Alloc((global::System.Object)system_object);
-            int res = BGAPI_System_registerActionCallback(internalIntPtr, (global::System.IntPtr)g, internalACTION_CALLBACK);
+            if (!mACTION_CALLBACKHandle.IsAllocated)
+                mACTION_CALLBACKHandle = global::System.Runtime.InteropServices.GCHandle.Alloc((global::System.Object)system_object);
+            int res = BGAPI_System_registerActionCallback(internalIntPtr, (global::System.IntPtr)mACTION_CALLBACKHandle, internalACTION_CALLBACK);
+            if (null == internalACTION_CALLBACK && 1 <= res)
+                mACTION_CALLBACKHandle.Free();
             return res;
         }
         /// <summary>
@@ -606,13 +615,18 @@ namespace BGAPI
         BGAPI_BUSRESET_CALLBACKINTERNAL minternalBUSRESET_CALLBACK = new BGAPI_BUSRESET_CALLBACKINTERNAL(internalBUSRESET_CALLBACK);
         private BGAPI_BUSRESET_CALLBACK mBUSRESET_CALLBACK;
         private global::System.Object mBUSRESET_CALLBACKOwner;
+        private global::System.Runtime.InteropServices.GCHandle mBUSRESET_CALLBACKHandle;
         /// <summary>
-        /// Each call allocates another GCHandle that is never released.
+        /// One GCHandle serves every registration and is freed once the callback is cleared, as in
+        /// the PnP path.
         /// </summary>
         private int internalregisterBusResetCallback(global::System.Object system_object, BGAPI_BUSRESET_CALLBACKINTERNAL internalBUSRESET_CALLBACK)
         {
-            global::System.Runtime.InteropServices.GCHandle g = global::System.Runtime.InteropServices.GCHandle.Alloc((global::System.Object)system_object);
-            int res = BGAPI_System_registerBusResetCallback(internalIntPtr, (global::System.IntPtr)g, internalBUSRESET_CALLBACK);
+            if (!mBUSRESET_CALLBACKHandle.IsAllocated)
+                mBUSRESET_CALLBACKHandle = global::System.Runtime.InteropServices.GCHandle.Alloc((global::System.Object)system_object);
+            int res = BGAPI_System_registerBusResetCallback(internalIntPtr, (global::System.IntPtr)mBUSRESET_CALLBACKHandle, internalBUSRESET_CALLBACK);
+            if (null == internalBUSRESET_CALLBACK && 1 <= res)
+                mBUSRESET_CALLBACKHandle.Free();
             return res;
         }
         /// <summary>

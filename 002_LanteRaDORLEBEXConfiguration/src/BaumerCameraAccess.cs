@@ -88,6 +88,10 @@ namespace LanteRa.DORLEBEXConfiguration
             if (iRetVal < 1)
             {
                 ErrorMessage = string.Format("Error {0} while counting cameras.", iRetVal);
+                // The system is released as InitSystem does on its errors, so Release and the next
+                // Init find nothing half initialized.
+                m_bgapiSystem.release();
+                m_bgapiSystem = null;
                 return false;
             }
             // One slot per counted camera. Slots stay null if InitCameras stops early, and
@@ -231,9 +235,9 @@ namespace LanteRa.DORLEBEXConfiguration
             m_bgapiSystem = null;
             for (int i = 0; i < iSystems; ++ i)
             {
-                if (1 > EntryPoint.createSystem(i, ref m_bgapiSystem))
+                iRetVal = EntryPoint.createSystem(i, ref m_bgapiSystem);
+                if (1 > iRetVal)
                 {
-                    // iRetVal here still holds the countSystems result, not the createSystem code.
                     ErrorMessage = string.Format("Error {0} while creating system {1}.", iRetVal.ToString(), i.ToString());
                     break;
                 }
@@ -305,6 +309,7 @@ namespace LanteRa.DORLEBEXConfiguration
                 if (1 > iRetVal)
                 {
                     ErrorMessage = string.Format("Error {0} while getting information about camera {1}.", iRetVal, i);
+                    m_bgapiSystem.releaseCamera(ref bgApiCamera);
                     break;
                 }
                 m_arrCameraWrappers[i] = new BaumerCameraWrapper();
@@ -327,7 +332,9 @@ namespace LanteRa.DORLEBEXConfiguration
                 {
                     ErrorMessage = string.Format("Error {0} while opening camera with index {1}.", iRetVal, i);
                     // Undoes everything opened so far, including index i, and nulls those slots so
-                    // Release and GetCameraDescriptions see no partial state.
+                    // Release and GetCameraDescriptions see no partial state. Camera i is created
+                    // but not open, so it is released here.
+                    m_bgapiSystem.releaseCamera(ref bgApiCamera);
                     for (int j = 0; j <= i; ++ j)
                     {
                         if (null != m_arrCameraWrappers[j] && m_arrCameraWrappers[j].IsOpen && null != m_arrCameraWrappers[j].BGApiCamera)

@@ -486,6 +486,7 @@ namespace LanteRa.DORLEBEXConfiguration
             dialog.Settings = proxy;
 
             DialogResult result = dialog.ShowDialog();
+            dialog.Dispose();
 
             if (result == DialogResult.OK) {
                 proxy.UpdateSourceObject();
@@ -586,6 +587,7 @@ namespace LanteRa.DORLEBEXConfiguration
                             slblStatus.Text = "Internal error while searching for new cameras.";
                             break;
                     }
+                    scanNewCameraDialog.Dispose();
                 }
 
 

@@ -234,6 +234,7 @@ namespace LanteRa.DORLEBEXConfiguration
                 dialog.CameraDescription = proxy;
 
                 DialogResult result = dialog.ShowDialog();
+                dialog.Dispose();
 
                 if (result == DialogResult.OK) {
                     // Repaint dialog, because it may be dirty otherwise
