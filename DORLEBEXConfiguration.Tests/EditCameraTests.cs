@@ -7,8 +7,8 @@ using Xunit;
 namespace DORLEBEXConfiguration.Tests
 {
     /// <summary>
-    /// Edit camera configuration as the main form runs it: recommendation, the dialog on a proxy,
-    /// then UpdateSourceObject and ApplyCameraConfiguration.
+    /// Edit camera configuration through the main window's Edit command: recommendation, the
+    /// dialog on a proxy, then the apply, whose error shows in the status bar.
     /// </summary>
     [Collection("Camera stand-in")]
     public class EditCameraTests : IDisposable
@@ -29,24 +29,29 @@ namespace DORLEBEXConfiguration.Tests
             m_network.Dispose();
         }
 
-        /// <summary>Opens the dialog for a camera, lets edit change it, and applies it on OK.</summary>
-        private bool Edit(int index, Action<DorleBexCameraConfigurationDialog> edit)
+        /// <summary>
+        /// Runs the main window's Edit command on a camera, with edit changing the dialog before OK,
+        /// and returns the status bar's text once the window has read the list again.
+        /// </summary>
+        private string Edit(int index, Action<DorleBexCameraConfigurationDialog> edit)
         {
-            IPAddress recommendedIp = IPAddress.Parse("192.168.10.2");
-            IPAddress recommendedMask = IPAddress.Parse("255.255.255.0");
-            bool useRecommendation = m_cameras.CalculateRecommendation(index, ref recommendedIp, ref recommendedMask);
-            CameraDescriptionProxy proxy = new CameraDescriptionProxy(m_cameras[index], useRecommendation, recommendedIp, recommendedMask);
-
-            DialogResult result = DialogResult.None;
-            using (DorleBexCameraConfigurationDialog dialog = new DorleBexCameraConfigurationDialog())
+            using (var window = new LanteRa.DORLEBEXConfiguration.DORLEBEXConfiguration())
             {
-                dialog.CameraDescription = proxy;
-                Modal.Run(() => result = dialog.ShowDialog(), Answer(edit));
-            }
-            Assert.Equal(DialogResult.OK, result);
+                window.Settings = new DORLEBEXConfigurationSettings();
+                const System.Reflection.BindingFlags member = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                Type type = window.GetType();
+                type.GetField("m_Driver", member).SetValue(window, m_driver);
+                type.GetMethod("UpdateListView", member).Invoke(window, null);
+                ListView list = Modal.Field<ListView>(window, "lvwConnectedCameras");
+                // The list keeps a selection only once its window exists.
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                list.Items[index].Selected = true;
 
-            proxy.UpdateSourceObject();
-            return m_driver.ApplyCameraConfiguration(m_cameras[index], index);
+                Assert.Single(Modal.Run(() => type.GetMethod("mniEdit_Click", member).Invoke(window, new object[] { null, EventArgs.Empty }), Answer(edit)));
+
+                Assert.Equal(3, list.Items.Count);
+                return Modal.Field<ToolStripStatusLabel>(window, "slblStatus").Text;
+            }
         }
 
         /// <summary>Lets edit change the dialog once it is shown, then presses OK.</summary>
@@ -75,13 +80,13 @@ namespace DORLEBEXConfiguration.Tests
         [Fact]
         public void NewAddressAndNameReachAnOpenCamera()
         {
-            bool isOk = Edit(0, dialog =>
+            string status = Edit(0, dialog =>
             {
                 Modal.Field<TextBox>(dialog, "txtUserID").Text = "Press 4";
                 Modal.Field<IPAddressUserControl>(dialog, "ctrlIPAddress").Address = IPAddress.Parse("192.168.10.60");
             });
 
-            Assert.True(isOk, m_driver.ErrorMessage);
+            Assert.Equal(string.Empty, status);
             Assert.EndsWith(" 1 192.168.10.60 255.255.255.0 0 Press 4", m_network.Camera("0001"));
             CameraDescription camera = Reread("0001");
             Assert.Equal("192.168.10.60", camera.IpAddress.ToString());
@@ -91,7 +96,7 @@ namespace DORLEBEXConfiguration.Tests
         [Fact]
         public void PersistentAddressForcesAnUnreachableCameraOpen()
         {
-            bool isOk = Edit(2, dialog =>
+            string status = Edit(2, dialog =>
             {
                 // Checking the box fills in the recommended address: the next free one in the
                 // subnet of camera 0001.
@@ -100,7 +105,7 @@ namespace DORLEBEXConfiguration.Tests
                 Modal.Field<TextBox>(dialog, "txtUserID").Text = "Spare";
             });
 
-            Assert.True(isOk, m_driver.ErrorMessage);
+            Assert.Equal(string.Empty, status);
             Assert.Equal("camera VLG-20M 0003 00:06:BE:00:00:03 192.168.10.21 255.255.255.0 1 192.168.10.21 255.255.255.0 0 Spare", m_network.Camera("0003"));
             CameraDescription camera = Reread("0003");
             Assert.True(camera.IsOpen);
@@ -111,28 +116,14 @@ namespace DORLEBEXConfiguration.Tests
         [Fact]
         public void AddressOutsideTheAdapterSubnetIsRefusedInTheStatusBar()
         {
-            // Through the main window's Edit command, which reads the list again after the apply.
-            using (var window = new LanteRa.DORLEBEXConfiguration.DORLEBEXConfiguration())
+            string status = Edit(2, dialog =>
             {
-                const System.Reflection.BindingFlags member = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                Type type = window.GetType();
-                type.GetField("m_Driver", member).SetValue(window, m_driver);
-                type.GetMethod("UpdateListView", member).Invoke(window, null);
-                ListView list = Modal.Field<ListView>(window, "lvwConnectedCameras");
-                // The list keeps a selection only once its window exists.
-                Assert.NotEqual(IntPtr.Zero, list.Handle);
-                list.Items[2].Selected = true;
+                Modal.Field<CheckBox>(dialog, "chkPersistentIP").Checked = true;
+                Modal.Field<IPAddressUserControl>(dialog, "ctrlIPAddress").Address = IPAddress.Parse("10.0.0.5");
+                Modal.Field<IPAddressUserControl>(dialog, "ctrlSubnetMask").Address = IPAddress.Parse("255.0.0.0");
+            });
 
-                Modal.Run(() => type.GetMethod("mniEdit_Click", member).Invoke(window, new object[] { null, EventArgs.Empty }), Answer(dialog =>
-                {
-                    Modal.Field<CheckBox>(dialog, "chkPersistentIP").Checked = true;
-                    Modal.Field<IPAddressUserControl>(dialog, "ctrlIPAddress").Address = IPAddress.Parse("10.0.0.5");
-                    Modal.Field<IPAddressUserControl>(dialog, "ctrlSubnetMask").Address = IPAddress.Parse("255.0.0.0");
-                }));
-
-                Assert.Equal("Assigned IP address of 10.0.0.5 and subnet mask of 255.0.0.0 is not compatible with the configuration of the host.", Modal.Field<ToolStripStatusLabel>(window, "slblStatus").Text);
-                Assert.Equal(3, list.Items.Count);
-            }
+            Assert.Equal("Assigned IP address of 10.0.0.5 and subnet mask of 255.0.0.0 is not compatible with the configuration of the host.", status);
             Assert.False(Reread("0003").IsOpen);
         }
 
