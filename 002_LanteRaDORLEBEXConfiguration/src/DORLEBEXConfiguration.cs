@@ -789,8 +789,8 @@ namespace LanteRa.DORLEBEXConfiguration
                 m_ignoreNotification = true;
 
                 // Opening depends on the list's MouseDown having run for the same right-click (the
-                // menu opens before a MouseClick would arrive). A menu opened
-                // any other way, such as by the keyboard menu key, is cancelled.
+                // menu opens before a MouseClick would arrive). A menu opened any other way, such
+                // as by the keyboard menu key, is cancelled.
                 if (!m_isRightClickedAboveItem || !m_isCorrectInitialized) {
                     e.Cancel = true;
                 }
