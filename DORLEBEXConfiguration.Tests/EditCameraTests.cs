@@ -38,16 +38,14 @@ namespace DORLEBEXConfiguration.Tests
             using (var window = new LanteRa.DORLEBEXConfiguration.DORLEBEXConfiguration())
             {
                 window.Settings = new DORLEBEXConfigurationSettings();
-                const System.Reflection.BindingFlags member = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-                Type type = window.GetType();
-                type.GetField("m_Driver", member).SetValue(window, m_driver);
-                type.GetMethod("UpdateListView", member).Invoke(window, null);
+                window.GetType().GetField("m_Driver", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(window, m_driver);
+                Modal.Call(window, "UpdateListView");
                 ListView list = Modal.Field<ListView>(window, "lvwConnectedCameras");
                 // The list keeps a selection only once its window exists.
                 Assert.NotEqual(IntPtr.Zero, list.Handle);
                 list.Items[index].Selected = true;
 
-                Assert.Single(Modal.Run(() => type.GetMethod("mniEdit_Click", member).Invoke(window, new object[] { null, EventArgs.Empty }), Answer(edit)));
+                Assert.Single(Modal.Run(() => Modal.Call(window, "mniEdit_Click", null, EventArgs.Empty), Answer(edit)));
 
                 Assert.Equal(3, list.Items.Count);
                 return Modal.Field<ToolStripStatusLabel>(window, "slblStatus").Text;

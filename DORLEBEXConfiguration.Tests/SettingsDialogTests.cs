@@ -8,26 +8,22 @@ namespace DORLEBEXConfiguration.Tests
 {
     public class SettingsDialogTests
     {
-        /// <summary>Application > Settings as the main form runs it.</summary>
+        /// <summary>Application > Settings through the main window's command.</summary>
         private static DialogResult EditSettings(DORLEBEXConfigurationSettings settings, string button)
         {
-            DORLEBEXConfigurationSettingsProxy proxy = new DORLEBEXConfigurationSettingsProxy(settings);
             DialogResult result = DialogResult.None;
-            using (DORLEBEXConfigurationSettingsDialog dialog = new DORLEBEXConfigurationSettingsDialog())
+            using (var window = new LanteRa.DORLEBEXConfiguration.DORLEBEXConfiguration())
             {
-                dialog.Settings = proxy;
-                Modal.Run(() => result = dialog.ShowDialog(), form =>
+                window.Settings = settings;
+                Modal.Run(() => Modal.Call(window, "mniSettings_Click", null, System.EventArgs.Empty), dialog =>
                 {
                     Modal.Field<CheckBox>(dialog, "chkInitDriver").Checked = false;
                     Modal.Field<IPAddressUserControl>(dialog, "ctrlIPAddress").Address = IPAddress.Parse("10.0.0.9");
                     Modal.Field<IPAddressUserControl>(dialog, "ctrlSubnetMask").Address = IPAddress.Parse("255.0.0.0");
                     Modal.Field<NumericUpDown>(dialog, "numTimeoutDuration").Value = 120;
                     Modal.Field<Button>(dialog, button).PerformClick();
+                    result = dialog.DialogResult;
                 });
-            }
-            if (result == DialogResult.OK)
-            {
-                proxy.UpdateSourceObject();
             }
             return result;
         }
