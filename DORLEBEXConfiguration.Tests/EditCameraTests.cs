@@ -35,11 +35,8 @@ namespace DORLEBEXConfiguration.Tests
         /// </summary>
         private string Edit(int index, Action<DorleBexCameraConfigurationDialog> edit)
         {
-            using (var window = new LanteRa.DORLEBEXConfiguration.DORLEBEXConfiguration())
+            using (var window = MainWindow.Open(m_driver, new DORLEBEXConfigurationSettings()))
             {
-                window.Settings = new DORLEBEXConfigurationSettings();
-                window.GetType().GetField("m_Driver", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(window, m_driver);
-                Modal.Call(window, "UpdateListView");
                 ListView list = Modal.Field<ListView>(window, "lvwConnectedCameras");
                 // The list keeps a selection only once its window exists.
                 Assert.NotEqual(IntPtr.Zero, list.Handle);
