@@ -48,9 +48,7 @@ public partial class Camera
         GCHandle handle = (GCHandle)camera_object;
         Camera obj = (Camera)handle.Target;
 
-        // This allocation is overwritten by TryGetValue in every case, so it only gives the out
-        // parameter a starting value.
-        BGAPI.Image userimage = new BGAPI.Image();
+        BGAPI.Image userimage;
 
         // A matched image is taken out of the list, so each registered Image is delivered to a
         // callback at most once until setImage adds it again.
@@ -789,7 +787,7 @@ public partial class Camera
         {
             wrapper = new TraceObject();
             wrapper.setInternal(retValue);
-            obj = (BGAPI.TraceObject)wrapper;
+            obj = wrapper;
         }
         else
         {
@@ -851,9 +849,7 @@ public partial class Camera
     /// </remarks>
     public int setInternal(IntPtr system)
     {
-        // The new IntPtr is overwritten right away; only the given handle is kept.
-        internalIntPtr = new IntPtr();
-        internalIntPtr = (system);
+        internalIntPtr = system;
         // Always returns 1; no check is made on the handle.
         return 1;
     }

@@ -195,7 +195,7 @@ public class Feature
         {
             wrapper = new Feature();
             wrapper.setInternal(retValue);
-            next = (BGAPI.Feature)wrapper;
+            next = wrapper;
         }
         else
         {
@@ -238,7 +238,7 @@ public class Feature
         {
             wrapper = new Feature();
             wrapper.setInternal(retValue);
-            sub = (BGAPI.Feature)wrapper;
+            sub = wrapper;
         }
         else
         {
@@ -279,7 +279,7 @@ public class Feature
         {
             wrapper = new Value();
             wrapper.setInternal(retValue);
-            cur = (BGAPI.Value)wrapper;
+            cur = wrapper;
         }
         else
         {
@@ -319,16 +319,16 @@ public class Feature
         // Each of min, max, next and prev gets a new Value wrapper around the returned handle,
         // even when the native call failed.
         parainfo.min = new Value();
-        ((Value)parainfo.min).setInternal(internalparainfo.min);
+        parainfo.min.setInternal(internalparainfo.min);
 
         parainfo.max = new Value();
-        ((Value)parainfo.max).setInternal(internalparainfo.max);
+        parainfo.max.setInternal(internalparainfo.max);
 
         parainfo.next = new Value();
-        ((Value)parainfo.next).setInternal(internalparainfo.next);
+        parainfo.next.setInternal(internalparainfo.next);
 
         parainfo.prev = new Value();
-        ((Value)parainfo.prev).setInternal(internalparainfo.prev);
+        parainfo.prev.setInternal(internalparainfo.prev);
 
         // The native result is returned after the wrappers are built.
         return retValue;
@@ -345,9 +345,7 @@ public class Feature
     /// </remarks>
     public int setInternal(IntPtr system)
     {
-        // The fresh IntPtr is replaced right away by the given handle.
-        internalIntPtr = new IntPtr();
-        internalIntPtr = (system);
+        internalIntPtr = system;
         // Always returns 1; any handle, zero included, is accepted.
         return 1;
     }

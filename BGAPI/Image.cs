@@ -201,7 +201,7 @@ public class Image
         {
             wrapper = new Feature();
             wrapper.setInternal(retValue);
-            cur = (BGAPI.Feature)wrapper;
+            cur = wrapper;
         }
         else
         {
@@ -584,7 +584,7 @@ public class Image
         {
             wrapper = new TraceObject();
             wrapper.setInternal(retValue);
-            obj = (BGAPI.TraceObject)wrapper;
+            obj = wrapper;
         }
         else
         {
@@ -602,9 +602,7 @@ public class Image
     /// </remarks>
     public int setInternal(IntPtr system)
     {
-        // The temporary IntPtr is replaced by the given handle at once.
-        internalIntPtr = new IntPtr();
-        internalIntPtr = (system);
+        internalIntPtr = system;
         // Always 1; no handle check.
         return 1;
     }
