@@ -82,7 +82,7 @@ public partial class Camera
         // The handle becomes the owner pointer that the native library hands back on every
         // notification.
         int retCode = BGAPI_Camera_registerNotifyCallback(internalIntPtr, (IntPtr)mNotifyHandle, internalNOTIFY_CALLBACK);
-        if (null == internalNOTIFY_CALLBACK && 1 <= retCode)
+        if (null == internalNOTIFY_CALLBACK && Result.OK <= retCode)
             mNotifyHandle.Free();
         return retCode;
     }
@@ -129,7 +129,7 @@ public partial class Camera
         if (!mMessageHandle.IsAllocated)
             mMessageHandle = GCHandle.Alloc(camera_object);
         int retCode = BGAPI_Camera_registerMessageCallback(internalIntPtr, (IntPtr)mMessageHandle, internalMESSAGE_CALLBACK);
-        if (null == internalMESSAGE_CALLBACK && 1 <= retCode)
+        if (null == internalMESSAGE_CALLBACK && Result.OK <= retCode)
             mMessageHandle.Free();
         return retCode;
     }
@@ -809,7 +809,7 @@ public partial class Camera
 
     /// <summary>
     /// Waits up to timeout for an image and points the caller's Image at the returned native handle
-    /// when the call returns 1.
+    /// when the call returns Result.OK.
     /// </summary>
     public int getImage( ref Image imageObject, int timeout)
     {
@@ -830,9 +830,9 @@ public partial class Camera
             returnCode = -2;
         }
 
-        // On a return of 1 the caller's Image is repointed at the handle, and a handle from the
+        // On Result.OK the caller's Image is repointed at the handle, and a handle from the
         // setImage list is taken out of it, as a callback does.
-        if (returnCode == 1)
+        if (returnCode == Result.OK)
         {
             imageObject.setInternal(retValue);
             mImageList.Remove(retValue.ToInt64());
@@ -850,8 +850,8 @@ public partial class Camera
     public int setInternal(IntPtr system)
     {
         internalIntPtr = system;
-        // Always returns 1; no check is made on the handle.
-        return 1;
+        // Always returns Result.OK; no check is made on the handle.
+        return Result.OK;
     }
 
     /// <summary>

@@ -529,7 +529,7 @@ namespace BGAPI
             if (!mPNP_CALLBACKHandle.IsAllocated)
                 mPNP_CALLBACKHandle = global::System.Runtime.InteropServices.GCHandle.Alloc((global::System.Object)system_object);
             int res = BGAPI_System_registerPnPCallback(internalIntPtr, (global::System.IntPtr)mPNP_CALLBACKHandle, internalPNP_CALLBACK);
-            if (null == internalPNP_CALLBACK && 1 <= res)
+            if (null == internalPNP_CALLBACK && Result.OK <= res)
                 mPNP_CALLBACKHandle.Free();
             return res;
         }
@@ -579,7 +579,7 @@ namespace BGAPI
             if (!mACTION_CALLBACKHandle.IsAllocated)
                 mACTION_CALLBACKHandle = global::System.Runtime.InteropServices.GCHandle.Alloc((global::System.Object)system_object);
             int res = BGAPI_System_registerActionCallback(internalIntPtr, (global::System.IntPtr)mACTION_CALLBACKHandle, internalACTION_CALLBACK);
-            if (null == internalACTION_CALLBACK && 1 <= res)
+            if (null == internalACTION_CALLBACK && Result.OK <= res)
                 mACTION_CALLBACKHandle.Free();
             return res;
         }
@@ -625,7 +625,7 @@ namespace BGAPI
             if (!mBUSRESET_CALLBACKHandle.IsAllocated)
                 mBUSRESET_CALLBACKHandle = global::System.Runtime.InteropServices.GCHandle.Alloc((global::System.Object)system_object);
             int res = BGAPI_System_registerBusResetCallback(internalIntPtr, (global::System.IntPtr)mBUSRESET_CALLBACKHandle, internalBUSRESET_CALLBACK);
-            if (null == internalBUSRESET_CALLBACK && 1 <= res)
+            if (null == internalBUSRESET_CALLBACK && Result.OK <= res)
                 mBUSRESET_CALLBACKHandle.Free();
             return res;
         }
@@ -752,7 +752,6 @@ namespace BGAPI
         /// </summary>
         public int setInternal(global::System.IntPtr system)
         {
-            internalIntPtr = global::System.IntPtr.Zero;
             internalIntPtr = system;
             return BGAPI.Result.OK;
         }

@@ -346,8 +346,8 @@ public class Feature
     public int setInternal(IntPtr system)
     {
         internalIntPtr = system;
-        // Always returns 1; any handle, zero included, is accepted.
-        return 1;
+        // Always returns Result.OK; any handle, zero included, is accepted.
+        return Result.OK;
     }
     
     /// <summary>

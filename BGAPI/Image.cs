@@ -603,8 +603,8 @@ public class Image
     public int setInternal(IntPtr system)
     {
         internalIntPtr = system;
-        // Always 1; no handle check.
-        return 1;
+        // Always Result.OK; no handle check.
+        return Result.OK;
     }
     
     /// <summary>

@@ -11,7 +11,7 @@ public class TraceObject
     public int setInternal(IntPtr trace)
     {
         internalIntPtr = trace;
-        return 1;
+        return Result.OK;
     }
 
     public IntPtr getInternal()

@@ -60,7 +60,7 @@ public class Value
     public int setInternal(IntPtr value)
     {
         internalIntPtr = value;
-        return 1;
+        return Result.OK;
     }
 
     public IntPtr getInternal()

@@ -83,9 +83,9 @@ namespace LanteRa.DORLEBEXConfiguration
             
             int iCameras = -1;
             int iRetVal  = m_bgapiSystem.countCameras(ref iCameras);
-            // BGAPI calls signal success with a value of 1 or more, so anything below 1 is an
-            // error code.
-            if (iRetVal < 1)
+            // BGAPI calls signal success with Result.OK or more, so anything below it is an error
+            // code.
+            if (iRetVal < Result.OK)
             {
                 ErrorMessage = string.Format("Error {0} while counting cameras.", iRetVal);
                 // The system is released as InitSystem does on its errors, so Release and the next
@@ -126,7 +126,7 @@ namespace LanteRa.DORLEBEXConfiguration
                     {
                         BGAPI.Camera bgApiCamera = m_arrCameraWrappers[i].BGApiCamera;
                         int iRetVal = m_bgapiSystem.releaseCamera(ref bgApiCamera);
-                        if (iRetVal < 1)
+                        if (iRetVal < Result.OK)
                         {
                             ErrorMessage = string.Format("Error {0} while releasing camera {1}.", iRetVal, i);
                             bRetVal = false;
@@ -137,7 +137,7 @@ namespace LanteRa.DORLEBEXConfiguration
 
             // Release system
             i = m_bgapiSystem.release();
-            if (1 > i)
+            if (Result.OK > i)
             {
                 ErrorMessage = string.Format("Error {0} while releasing system.", i);
                 bRetVal = false;
@@ -226,7 +226,7 @@ namespace LanteRa.DORLEBEXConfiguration
         {
             int iSystems = 0;
             int iRetVal  = EntryPoint.countSystems(ref iSystems);
-            if (iRetVal < 1)
+            if (iRetVal < Result.OK)
             {
                 ErrorMessage = string.Format("Error {0} while counting systems.", iRetVal);
                 iSystems = 0;
@@ -236,7 +236,7 @@ namespace LanteRa.DORLEBEXConfiguration
             for (int i = 0; i < iSystems; ++ i)
             {
                 iRetVal = EntryPoint.createSystem(i, ref m_bgapiSystem);
-                if (1 > iRetVal)
+                if (Result.OK > iRetVal)
                 {
                     ErrorMessage = string.Format("Error {0} while creating system {1}.", iRetVal.ToString(), i.ToString());
                     break;
@@ -247,7 +247,7 @@ namespace LanteRa.DORLEBEXConfiguration
                 BGAPI.BGAPIX_SystemInfo bgapix_SystemInfo;
                 bgapix_SystemInfo = new BGAPI.BGAPIX_SystemInfo();
                 iRetVal = m_bgapiSystem.getDeviceInformation(ref featState, ref bgapix_SystemInfo);
-                if (1 > iRetVal)
+                if (Result.OK > iRetVal)
                 {
                     m_bgapiSystem.release();
                     m_bgapiSystem = null;
@@ -263,7 +263,7 @@ namespace LanteRa.DORLEBEXConfiguration
                 }
 
                 iRetVal = m_bgapiSystem.open();
-                if (1 <= iRetVal)
+                if (Result.OK <= iRetVal)
                 {
                     break;
                 }
@@ -284,7 +284,7 @@ namespace LanteRa.DORLEBEXConfiguration
         /// </summary>
         private bool InitCameras()
         {
-            int iRetVal = 1;
+            int iRetVal = Result.OK;
             for (int i = 0; i < m_arrCameraWrappers.Length; ++ i)
             {
                 BGAPI.Camera bgApiCamera = null;
@@ -295,7 +295,7 @@ namespace LanteRa.DORLEBEXConfiguration
                     MessageBox.Show("Error while creating the camera access.\r\nProbably the camera is opened in LanteRa.\r\nClose LanteRa and rescan for the camera.", "Error creating camera access.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
-                if (1 > iRetVal)
+                if (Result.OK > iRetVal)
                 {
                     ErrorMessage = string.Format("Error {0} while creating camera with index {1}.", iRetVal, i);
                     break;
@@ -306,7 +306,7 @@ namespace LanteRa.DORLEBEXConfiguration
                 BGAPI.BGAPIX_CameraInfo bgapixCameraInfo;
                 bgapixCameraInfo = new BGAPI.BGAPIX_CameraInfo();
                 iRetVal = bgApiCamera.getDeviceInformation(ref featureInfo, ref bgapixCameraInfo);
-                if (1 > iRetVal)
+                if (Result.OK > iRetVal)
                 {
                     ErrorMessage = string.Format("Error {0} while getting information about camera {1}.", iRetVal, i);
                     m_bgapiSystem.releaseCamera(ref bgApiCamera);
@@ -320,15 +320,15 @@ namespace LanteRa.DORLEBEXConfiguration
                 
                 iRetVal = bgApiCamera.open();
                 // The wrapper stays in the array with its identity filled and IsOpen false.
-                // Resetting iRetVal to 1 keeps this camera from failing the whole scan.
+                // Resetting iRetVal to Result.OK keeps this camera from failing the whole scan.
                 if (RETVAL_ERR_CONTROLLOST == iRetVal)
                 {
                     m_bgapiSystem.releaseCamera(ref bgApiCamera);
                     m_arrCameraWrappers[i].BGApiCamera = null;
                     m_arrCameraWrappers[i].IsOpen = false;
-                    iRetVal = 1;
+                    iRetVal = Result.OK;
                 }
-                else if (1 > iRetVal)
+                else if (Result.OK > iRetVal)
                 {
                     ErrorMessage = string.Format("Error {0} while opening camera with index {1}.", iRetVal, i);
                     // Undoes everything opened so far, including index i, and nulls those slots so
@@ -380,7 +380,7 @@ namespace LanteRa.DORLEBEXConfiguration
                 BGAPI.BGAPIX_TypeArrayBYTE Reserved;
                 Reserved = new BGAPI.BGAPIX_TypeArrayBYTE();
                 iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.getGVSPersistentIP(ref state, ref isAssigned, ref IPAddress, ref SubnetMask, ref Reserved);
-                if (1 > iRetVal)
+                if (Result.OK > iRetVal)
                 {
                     cameraDescription_ = null;
                     ErrorMessage = string.Format("Error {0} while getting IP addresses.", iRetVal.ToString());
@@ -398,7 +398,7 @@ namespace LanteRa.DORLEBEXConfiguration
                 BGAPI.BGAPIX_TypeSTRING userId;
                 userId = new BGAPI.BGAPIX_TypeSTRING();
                 iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.getUserId(ref state, ref userId);
-                if (1 > iRetVal)
+                if (Result.OK > iRetVal)
                 {
                     cameraDescription_ = null;
                     ErrorMessage = string.Format("Error {0} while getting user ID.", iRetVal.ToString());
@@ -439,7 +439,7 @@ namespace LanteRa.DORLEBEXConfiguration
             Reserved = new BGAPI.BGAPIX_TypeArrayBYTE();
             
             iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.getGVSPersistentIP(ref state, ref isAssigned, ref IPAddress, ref SubnetMask, ref Reserved);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 ErrorMessage = string.Format("Error {0} while getting IP addresses.", iRetVal);
                 return false;
@@ -465,7 +465,7 @@ namespace LanteRa.DORLEBEXConfiguration
             if (bIPChanged)
             {
                 iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.setGVSPersistentIP(cameraDescription_.IsIPAssigned, arrIP, arrMask, Reserved.array, arrIP.Length);
-                if (1 > iRetVal)
+                if (Result.OK > iRetVal)
                 {
                     ErrorMessage = string.Format("Error {0} while setting IP address.", iRetVal.ToString());
                     return false;
@@ -475,7 +475,7 @@ namespace LanteRa.DORLEBEXConfiguration
             BGAPI.BGAPIX_TypeSTRING userId;
             userId = new BGAPI.BGAPIX_TypeSTRING();
             iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.getUserId(ref state, ref userId);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 ErrorMessage = string.Format("Error {0} while getting user ID.", iRetVal.ToString());
                 return false;
@@ -490,7 +490,7 @@ namespace LanteRa.DORLEBEXConfiguration
                     cameraDescription_.UserID = " ";
                 }
                 iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.setUserId(cameraDescription_.UserID);
-                if (1 > iRetVal)
+                if (Result.OK > iRetVal)
                 {
                     ErrorMessage = string.Format("Error {0} while setting user ID.", iRetVal.ToString());
                     return false;
@@ -512,7 +512,7 @@ namespace LanteRa.DORLEBEXConfiguration
             int iRetVal;
             BGAPI.Feature feature = new BGAPI.Feature();
             iRetVal = m_bgapiSystem.getFeature(BGAPI.BGAPI_FeatureId.BGAPI_FEATUREID_SYSTEM_GIGEFORCEIP, ref feature);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while getting Force IP feature.", iRetVal);
@@ -521,7 +521,7 @@ namespace LanteRa.DORLEBEXConfiguration
 
             BGAPI.Value val = new BGAPI.Value();
             iRetVal = feature.getValue(ref val);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while getting Force IP value.", iRetVal);
@@ -530,7 +530,7 @@ namespace LanteRa.DORLEBEXConfiguration
 
             BGAPI.Value valMac = new BGAPI.Value();
             iRetVal = val.getNext(ref valMac);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while appending MAC address value.", iRetVal);
@@ -539,7 +539,7 @@ namespace LanteRa.DORLEBEXConfiguration
 
             BGAPI.Value valIIP = new BGAPI.Value();
             iRetVal = valMac.getNext(ref valIIP);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while appending IP address value.", iRetVal);
@@ -548,7 +548,7 @@ namespace LanteRa.DORLEBEXConfiguration
 
             BGAPI.Value valSM = new BGAPI.Value();
             iRetVal = valIIP.getNext(ref valSM);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while appending subnet mask value.", iRetVal);
@@ -556,7 +556,7 @@ namespace LanteRa.DORLEBEXConfiguration
             }
 
             iRetVal = valMac.setArrayByte(cameraDescription_.MacAddress, cameraDescription_.MacAddress.Length);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while setting MAC address value.", iRetVal);
@@ -565,7 +565,7 @@ namespace LanteRa.DORLEBEXConfiguration
 
             byte[] arrIP = cameraDescription_.IpAddress.GetAddressBytes();
             iRetVal = valIIP.setArrayByte(arrIP, arrIP.Length);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while setting IP address value.", iRetVal);
@@ -574,7 +574,7 @@ namespace LanteRa.DORLEBEXConfiguration
 
             byte[] arrSM = cameraDescription_.SubnetMask.GetAddressBytes();
             iRetVal = valSM.setArrayByte(arrSM, arrSM.Length);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while setting subnet mask value.", iRetVal);
@@ -582,7 +582,7 @@ namespace LanteRa.DORLEBEXConfiguration
             }
 
             iRetVal = val.setInt(1);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while setting Force IP value.", iRetVal);
@@ -590,7 +590,7 @@ namespace LanteRa.DORLEBEXConfiguration
             }
 
             iRetVal = m_bgapiSystem.setFeature(ref feature);
-            if (1 > iRetVal)
+            if (Result.OK > iRetVal)
             {
                 cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while forcing IP address.", iRetVal);
@@ -640,7 +640,7 @@ namespace LanteRa.DORLEBEXConfiguration
                         // The reserved block is zero-filled and sized to match the address.
                         byte[] reserved   = new byte[ipAddress.Length];
                         iRetVal = m_arrCameraWrappers[i].BGApiCamera.setGVSPersistentIP(cameraDescription_.IsIPAssigned, ipAddress, subnetMask, reserved, ipAddress.Length);
-                        if (1 > iRetVal)
+                        if (Result.OK > iRetVal)
                         {
                             ErrorMessage = string.Format("Error {0} while setting persistend IP address.", iRetVal);
                             return false;
@@ -650,7 +650,7 @@ namespace LanteRa.DORLEBEXConfiguration
                         if (0 < cameraDescription_.UserID.Length)
                         {
                             iRetVal = m_arrCameraWrappers[i].BGApiCamera.setUserId(cameraDescription_.UserID);
-                            if (1 > iRetVal)
+                            if (Result.OK > iRetVal)
                             {
                                 ErrorMessage = string.Format("Error {0} while setting user ID.", iRetVal.ToString());
                                 return false;
