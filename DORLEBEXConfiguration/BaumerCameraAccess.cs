@@ -504,8 +504,7 @@ namespace LanteRa.DORLEBEXConfiguration
         /// Builds the system-level force-IP feature as a chain of values: command, then MAC, IP and
         /// mask. The getNext calls must run first so each link exists before it is filled. Setting
         /// the command value to 1 and calling setFeature triggers the action for the camera with
-        /// that MAC. The assignments to cameraDescription_ only change the local parameter, not the
-        /// caller's object.
+        /// that MAC.
         /// </summary>
         private bool SetCameraForcedIp(CameraDescription cameraDescription_)
         {
@@ -514,7 +513,6 @@ namespace LanteRa.DORLEBEXConfiguration
             iRetVal = m_bgapiSystem.getFeature(BGAPI.BGAPI_FeatureId.BGAPI_FEATUREID_SYSTEM_GIGEFORCEIP, ref feature);
             if (Result.OK > iRetVal)
             {
-                cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while getting Force IP feature.", iRetVal);
                 return false;
             }
@@ -523,7 +521,6 @@ namespace LanteRa.DORLEBEXConfiguration
             iRetVal = feature.getValue(ref val);
             if (Result.OK > iRetVal)
             {
-                cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while getting Force IP value.", iRetVal);
                 return false;
             }
@@ -532,25 +529,22 @@ namespace LanteRa.DORLEBEXConfiguration
             iRetVal = val.getNext(ref valMac);
             if (Result.OK > iRetVal)
             {
-                cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while appending MAC address value.", iRetVal);
                 return false;
             }
 
-            BGAPI.Value valIIP = new BGAPI.Value();
-            iRetVal = valMac.getNext(ref valIIP);
+            BGAPI.Value valIP = new BGAPI.Value();
+            iRetVal = valMac.getNext(ref valIP);
             if (Result.OK > iRetVal)
             {
-                cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while appending IP address value.", iRetVal);
                 return false;
             }
 
             BGAPI.Value valSM = new BGAPI.Value();
-            iRetVal = valIIP.getNext(ref valSM);
+            iRetVal = valIP.getNext(ref valSM);
             if (Result.OK > iRetVal)
             {
-                cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while appending subnet mask value.", iRetVal);
                 return false;
             }
@@ -558,16 +552,14 @@ namespace LanteRa.DORLEBEXConfiguration
             iRetVal = valMac.setArrayByte(cameraDescription_.MacAddress, cameraDescription_.MacAddress.Length);
             if (Result.OK > iRetVal)
             {
-                cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while setting MAC address value.", iRetVal);
                 return false;
             }
 
             byte[] arrIP = cameraDescription_.IpAddress.GetAddressBytes();
-            iRetVal = valIIP.setArrayByte(arrIP, arrIP.Length);
+            iRetVal = valIP.setArrayByte(arrIP, arrIP.Length);
             if (Result.OK > iRetVal)
             {
-                cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while setting IP address value.", iRetVal);
                 return false;
             }
@@ -576,7 +568,6 @@ namespace LanteRa.DORLEBEXConfiguration
             iRetVal = valSM.setArrayByte(arrSM, arrSM.Length);
             if (Result.OK > iRetVal)
             {
-                cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while setting subnet mask value.", iRetVal);
                 return false;
             }
@@ -584,7 +575,6 @@ namespace LanteRa.DORLEBEXConfiguration
             iRetVal = val.setInt(1);
             if (Result.OK > iRetVal)
             {
-                cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while setting Force IP value.", iRetVal);
                 return false;
             }
@@ -592,7 +582,6 @@ namespace LanteRa.DORLEBEXConfiguration
             iRetVal = m_bgapiSystem.setFeature(ref feature);
             if (Result.OK > iRetVal)
             {
-                cameraDescription_ = null;
                 ErrorMessage = string.Format("Error {0} while forcing IP address.", iRetVal);
                 return false;
             }
