@@ -21,11 +21,11 @@ namespace LanteRa.DORLEBEXConfiguration
     /// The address and mask stay null until set, so check IsIPAssigned or null before use; UserID
     /// starts empty, not null.
     /// </summary>
-    public CameraDescription(string type_, string serial_, byte[] macAddress_)
+    public CameraDescription(string model_, string serial_, byte[] macAddress_)
     {
       m_UserID      = string.Empty;
       m_IsIPAssigned = false;
-      m_Model        = type_;
+      m_Model        = model_;
       m_Serial       = serial_;
       m_MacAddress   = macAddress_;
     }

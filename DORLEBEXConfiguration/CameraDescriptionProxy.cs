@@ -4,7 +4,8 @@ namespace LanteRa.DORLEBEXConfiguration
     using System.Net;
 
     /// <summary>
-    /// Gathered information about the cameras associated with the CxpInterface(s).
+    /// The values of the camera configuration dialog, kept apart from the camera description until
+    /// UpdateSourceObject.
     /// </summary>
     internal class CameraDescriptionProxy
     {

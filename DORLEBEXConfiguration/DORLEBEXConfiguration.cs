@@ -145,7 +145,7 @@ namespace LanteRa.DORLEBEXConfiguration
             this.lvwConnectedCameras.UseCompatibleStateImageBehavior = false;
             this.lvwConnectedCameras.View = System.Windows.Forms.View.Details;
             this.lvwConnectedCameras.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lvwConnectedCameras_MouseDoubleClick);
-            this.lvwConnectedCameras.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwConnectedCameras_MouseClick);
+            this.lvwConnectedCameras.MouseDown += new System.Windows.Forms.MouseEventHandler(this.lvwConnectedCameras_MouseDown);
             this.lvwConnectedCameras.SelectedIndexChanged += new System.EventHandler(this.lvwConnectedCameras_SelectedIndexChanged);
             // 
             // clmSerial
@@ -770,7 +770,7 @@ namespace LanteRa.DORLEBEXConfiguration
             }
         }
 
-        private void lvwConnectedCameras_MouseClick(object sender, MouseEventArgs e)
+        private void lvwConnectedCameras_MouseDown(object sender, MouseEventArgs e)
         {
             if (m_isCorrectInitialized && !m_ignoreNotification) {
                 m_ignoreNotification = true;

@@ -155,10 +155,10 @@ namespace LanteRa.DORLEBEXConfiguration
                 //try to deserialize using the XmlSerializer.
                 try
                 {
-                    StringReader testReader = new StringReader(xmlSettingsString_);
-                    XmlSerializer testSerializer = new XmlSerializer(typeof(DORLEBEXConfigurationSettings));
-                    Result = (DORLEBEXConfigurationSettings)testSerializer.Deserialize(testReader);
-                    testReader.Close();
+                    StringReader reader = new StringReader(xmlSettingsString_);
+                    XmlSerializer serializer = new XmlSerializer(typeof(DORLEBEXConfigurationSettings));
+                    Result = (DORLEBEXConfigurationSettings)serializer.Deserialize(reader);
+                    reader.Close();
                 }
                 catch (System.Exception ex)
                 {

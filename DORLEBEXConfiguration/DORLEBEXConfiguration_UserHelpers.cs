@@ -219,9 +219,9 @@ namespace LanteRa.DORLEBEXConfiguration
             if (1 == lvwConnectedCameras.SelectedIndices.Count) {
                 int index = lvwConnectedCameras.SelectedIndices[0];
                 CameraDescription description = m_colDescriptions[index];
-                bool useRecommendation = m_Settings.IsRecommendationAutomatic;
-                IPAddress recommendedIPAddress = IPTools.CloneIP(m_Settings.DefaultIpAddress);
-                IPAddress recommendedSubnetMask = IPTools.CloneIP(m_Settings.DefaultSubnetMask);
+                bool useRecommendation;
+                IPAddress recommendedIPAddress;
+                IPAddress recommendedSubnetMask;
 
                 GetRecommendation(index,
                     out useRecommendation,
