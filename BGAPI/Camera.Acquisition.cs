@@ -40,7 +40,7 @@ namespace BGAPI
 				// not passed on. It is turned into the status -2.
 				result = BGAPI_Camera_getFeature(internalIntPtr, Id, ref curInternal);
 			} catch {
-				result = -2;
+				result = Result.FAIL_INVALID_PARAM;
 			} finally {
 				// The finally block runs on success, on native error and on the -2 path. So cur is
 				// always non-null on return, even when the handle it wraps is zero.

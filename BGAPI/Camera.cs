@@ -779,7 +779,7 @@ public partial class Camera
         {
             // -2 marks a marshalling or load failure, as opposed to a result code from the
             // library.
-            returnCode = -2;
+            returnCode = Result.FAIL_INVALID_PARAM;
         }
 
         // The wrapper is set even when the call failed, in which case it holds the zero handle.
@@ -827,7 +827,7 @@ public partial class Camera
         catch 
         {
             // Exceptions from the call are reported as -2 like elsewhere in this wrapper.
-            returnCode = -2;
+            returnCode = Result.FAIL_INVALID_PARAM;
         }
 
         // On Result.OK the caller's Image is repointed at the handle, and a handle from the

@@ -186,7 +186,7 @@ public class Feature
         catch 
         {
             // A managed exception becomes -2, and the handle stays zero.
-            returnCode = -2;
+            returnCode = Result.FAIL_INVALID_PARAM;
         }
 
         // Reusing the passed object lets one Feature step across a whole level; other references
@@ -230,7 +230,7 @@ public class Feature
         catch 
         {
             // A managed exception becomes -2.
-            returnCode = -2;
+            returnCode = Result.FAIL_INVALID_PARAM;
         }
 
         // Same new-or-repoint rule as getNext.
@@ -271,7 +271,7 @@ public class Feature
         catch 
         {
             // A managed exception becomes -2.
-            returnCode = -2;
+            returnCode = Result.FAIL_INVALID_PARAM;
         }
 
         // A null cur gets a new Value; otherwise the existing Value is repointed.

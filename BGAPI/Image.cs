@@ -192,7 +192,7 @@ public class Image
         catch 
         {
             // -2 marks an exception raised on the managed side of the call.
-            returnCode = -2;
+            returnCode = Result.FAIL_INVALID_PARAM;
         }
 
         // A null cur gets a new Feature; an existing one is repointed, so other references to it
@@ -576,7 +576,7 @@ public class Image
         }
         catch 
         {
-          returnCode = -2;
+          returnCode = Result.FAIL_INVALID_PARAM;
         }
 
         // A null obj gets a fresh wrapper; otherwise the existing object is repointed.

@@ -36,7 +36,7 @@ public class Value
         }
         catch
         {
-            returnCode = -2;
+            returnCode = Result.FAIL_INVALID_PARAM;
         }
 
         if (next == null)
