@@ -377,9 +377,9 @@ namespace LanteRa.DORLEBEXConfiguration
                 IPAddress = new BGAPI.BGAPIX_TypeArrayBYTE();
                 BGAPI.BGAPIX_TypeArrayBYTE SubnetMask;
                 SubnetMask = new BGAPI.BGAPIX_TypeArrayBYTE();
-                BGAPI.BGAPIX_TypeArrayBYTE Reserved;
-                Reserved = new BGAPI.BGAPIX_TypeArrayBYTE();
-                iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.getGVSPersistentIP(ref state, ref isAssigned, ref IPAddress, ref SubnetMask, ref Reserved);
+                BGAPI.BGAPIX_TypeArrayBYTE Gateway;
+                Gateway = new BGAPI.BGAPIX_TypeArrayBYTE();
+                iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.getGVSPersistentIP(ref state, ref isAssigned, ref IPAddress, ref SubnetMask, ref Gateway);
                 if (Result.OK > iRetVal)
                 {
                     cameraDescription_ = null;
@@ -435,10 +435,10 @@ namespace LanteRa.DORLEBEXConfiguration
             IPAddress = new BGAPI.BGAPIX_TypeArrayBYTE();
             BGAPI.BGAPIX_TypeArrayBYTE SubnetMask;
             SubnetMask = new BGAPI.BGAPIX_TypeArrayBYTE();
-            BGAPI.BGAPIX_TypeArrayBYTE Reserved;
-            Reserved = new BGAPI.BGAPIX_TypeArrayBYTE();
+            BGAPI.BGAPIX_TypeArrayBYTE Gateway;
+            Gateway = new BGAPI.BGAPIX_TypeArrayBYTE();
             
-            iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.getGVSPersistentIP(ref state, ref isAssigned, ref IPAddress, ref SubnetMask, ref Reserved);
+            iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.getGVSPersistentIP(ref state, ref isAssigned, ref IPAddress, ref SubnetMask, ref Gateway);
             if (Result.OK > iRetVal)
             {
                 ErrorMessage = string.Format("Error {0} while getting IP addresses.", iRetVal);
@@ -464,7 +464,7 @@ namespace LanteRa.DORLEBEXConfiguration
 
             if (bIPChanged)
             {
-                iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.setGVSPersistentIP(cameraDescription_.IsIPAssigned, arrIP, arrMask, Reserved.array, arrIP.Length);
+                iRetVal = m_arrCameraWrappers[camIndex_].BGApiCamera.setGVSPersistentIP(cameraDescription_.IsIPAssigned, arrIP, arrMask, Gateway.array, arrIP.Length);
                 if (Result.OK > iRetVal)
                 {
                     ErrorMessage = string.Format("Error {0} while setting IP address.", iRetVal.ToString());
@@ -626,9 +626,9 @@ namespace LanteRa.DORLEBEXConfiguration
                     {
                         byte[] ipAddress  = cameraDescription_.IpAddress.GetAddressBytes();
                         byte[] subnetMask = cameraDescription_.SubnetMask.GetAddressBytes();
-                        // The reserved block is zero-filled and sized to match the address.
-                        byte[] reserved   = new byte[ipAddress.Length];
-                        iRetVal = m_arrCameraWrappers[i].BGApiCamera.setGVSPersistentIP(cameraDescription_.IsIPAssigned, ipAddress, subnetMask, reserved, ipAddress.Length);
+                        // The gateway is zero-filled and sized to match the address.
+                        byte[] gateway    = new byte[ipAddress.Length];
+                        iRetVal = m_arrCameraWrappers[i].BGApiCamera.setGVSPersistentIP(cameraDescription_.IsIPAssigned, ipAddress, subnetMask, gateway, ipAddress.Length);
                         if (Result.OK > iRetVal)
                         {
                             ErrorMessage = string.Format("Error {0} while setting persistend IP address.", iRetVal);
