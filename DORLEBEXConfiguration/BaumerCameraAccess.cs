@@ -360,8 +360,6 @@ namespace LanteRa.DORLEBEXConfiguration
         /// </summary>
         private bool ReadCameraInfo(int camIndex_, out CameraDescription cameraDescription_)
         {
-            bool bRetVal = true;
-
             // Fill camera descriptions with data read from camera
             cameraDescription_ = new CameraDescription(m_arrCameraWrappers[camIndex_].Model, m_arrCameraWrappers[camIndex_].Serial, m_arrCameraWrappers[camIndex_].MacAddress);
             cameraDescription_.IsOpen = m_arrCameraWrappers[camIndex_].IsOpen;
@@ -416,7 +414,7 @@ namespace LanteRa.DORLEBEXConfiguration
                     cameraDescription_.UserID = string.Empty;
                 }
             }
-            return bRetVal;
+            return true;
         }
 
         /// <summary>

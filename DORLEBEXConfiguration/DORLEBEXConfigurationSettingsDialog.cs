@@ -343,18 +343,15 @@ namespace LanteRa.DORLEBEXConfiguration {
 
 			// Textbox für den Timeout nochmal manuell prüfen
 			int iVal;
-			bool bTimeoutBoxValid = true;
 			// Value only catches up with typed text on validation, and CausesValidation is off, so
 			// the raw text is checked here. Non-numeric or out-of-range text (outside 10 to 999)
 			// disables OK; a failed parse leaves iVal at 0, which also fails the minimum check.
-			bTimeoutBoxValid = Int32.TryParse(numTimeoutDuration.Text, out iVal);
+			bool bTimeoutBoxValid = Int32.TryParse(numTimeoutDuration.Text, out iVal);
 			bTimeoutBoxValid &= (numTimeoutDuration.Minimum <= iVal);
 			bTimeoutBoxValid &= (numTimeoutDuration.Maximum >= iVal);
 
 			// fasse die Einzelergebnisse zu einem Gesamtergebnis zusammen und aktualisiere die zugehörigen Controls
-			bool bSettingsValid = true;
-			bSettingsValid = bRecommendationValid && bTimeoutBoxValid;
-			btnOk.Enabled = bSettingsValid;
+			btnOk.Enabled = bRecommendationValid && bTimeoutBoxValid;
 		}
 	}
 }
