@@ -17,13 +17,13 @@ namespace LanteRa.DORLEBEXConfiguration
         /// Return code from createCamera when another process already holds the camera; InitCameras
         /// warns the user about it before failing.
         /// </summary>
-        private const int RETVAL_ERR_ACCESSDENIED = -36;
+        private const int RETVAL_ERR_ACCESSDENIED = Result.CAMERA_NOTCREATE;
         /// <summary>
         /// Return code from open that InitCameras treats as "reachable but not openable", typically
         /// a camera whose address the host cannot reach. That camera is kept as a closed entry
         /// instead of failing the scan.
         /// </summary>
-        private const int RETVAL_ERR_CONTROLLOST  = -31;
+        private const int RETVAL_ERR_CONTROLLOST  = Result.CAMERA_UNUSEABLE;
 
         private BGAPI.System       m_bgapiSystem;
         private BaumerCameraWrapper[] m_arrCameraWrappers;
